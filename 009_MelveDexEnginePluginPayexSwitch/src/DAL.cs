@@ -87,10 +87,9 @@ namespace MelveDex.Engine.Plugin.Payex.Switch
             try
             {
                 Stream stream = client.WriteStream;
-                // The prefix is the character count and a newline, so a 12-character request goes
-                // out as "12\n" followed by the request. The count is of UTF-16 characters, not of
-                // the UTF-8 bytes written.
-                string messageLength = request.Length.ToString();
+                // The prefix is the UTF-8 byte count and a newline, so a 12-byte request goes
+                // out as "12\n" followed by the request.
+                string messageLength = Encoding.UTF8.GetByteCount(request).ToString();
                 string msg = messageLength + "\n" + request;
                 byte[] msgBytes = Encoding.UTF8.GetBytes(msg);
                 // If the stream cannot write, nothing is sent and no error is raised.

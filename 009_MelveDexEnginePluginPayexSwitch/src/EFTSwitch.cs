@@ -96,7 +96,7 @@ namespace MelveDex.Engine.Plugin.Payex.Switch
 
 				return paymentResponse;
 			}
-			catch (global::Engine.Domain.EFT.EFTArgumentException ae)
+			catch (global::MelveDex.Engine.Domain.EFT.EFTArgumentException ae)
 			{
 				throw;
 			}
@@ -105,6 +105,10 @@ namespace MelveDex.Engine.Plugin.Payex.Switch
 				throw new Domain.EFT.EFTException(Domain.EFT.EFTException.EFTErrorCode.EFT_DEV_ARGUMENT_ERROR, ae.Message, ae);
 			}
 			catch (Domain.EFT.EFTException ee)
+			{
+				throw;
+			}
+			catch (EAException ea)
 			{
 				throw;
 			}
@@ -158,6 +162,10 @@ namespace MelveDex.Engine.Plugin.Payex.Switch
 				throw new EFTException(EFTException.EFTErrorCode.EFT_DEV_ARGUMENT_ERROR, ae.Message, ae);
 			}
 			catch (EFTException ee)
+			{
+				throw;
+			}
+			catch (EAException ea)
 			{
 				throw;
 			}
@@ -221,6 +229,10 @@ namespace MelveDex.Engine.Plugin.Payex.Switch
 			{
 				throw;
 			}
+			catch (EAException ea)
+			{
+				throw;
+			}
 			catch (Exception e)
 			{
 				Logger.Log(LoggingLevel.Exception, "Exception in void (" + e.Message + ")");
@@ -255,6 +267,10 @@ namespace MelveDex.Engine.Plugin.Payex.Switch
 				}
 			}
 			catch (EFTException ee)
+			{
+				throw;
+			}
+			catch (EAException ea)
 			{
 				throw;
 			}
@@ -505,7 +521,7 @@ namespace MelveDex.Engine.Plugin.Payex.Switch
 				data = new Dictionary<string, object>
 						{
 						{ "transaction_type", transactionType },
-						{ "merchant_id", this.eaManagement.settingsService.GetValueString(SettingType.PluginExtra1) },
+						{ "merchant_id", this.eaManagement.settingsService.GetValueString(SettingType.MerchantId) },
 						}
 			};
 
@@ -897,13 +913,13 @@ namespace MelveDex.Engine.Plugin.Payex.Switch
 		{
 			List<string> lines = new List<string>();
 
-			int maxCharactersPerLine = this.eaManagement.settingsService.GetValueInt(SettingType.CustomMaxCharactersPerLine);
+			int maxCharactersPerLine = this.eaManagement.settingsService.GetValueInt(SettingType.ReceiptLineWidth);
 
 			this.AddLineToReceiptIfKeysFoundInJsonWithJsonValueOnLeftEdgeAndJsonValueOnRightEdge(ref lines, ref data, "agreement_name", "agreement_number", ":"); //	1473:12345678 (STORE 12345/46/78)																		agreement_name : agreement_number
 			this.AddLineToReceiptIfKeyFoundInJsonWithFixedStringOnLeftAndJsonValueOnRightEdge(ref lines, ref data, "BAX:", "bax"); //	BAX:B3G0                                                                bax : value
 			this.AddLineToReceiptIfKeysFoundInJsonWithJsonValueOnLeftEdgeAndJsonValueOnRightEdge(ref lines, ref data, "merchant_id_" + typeString + "_text", "merchant_id", ":"); //	12345678 (MERCHANT 12345678)    merchant_id : value                                                                 merchant_id_merchant_text
 			this.AddLineToReceiptIfKeysFoundInJsonWithJsonValueOnLeftEdgeAndJsonValueOnRightEdge(ref lines, ref data, "terminal_id_" + typeString + "_text", "terminal_id", ":"); //	12345678 (TERMINAL 12345682)	terminal_id : value																terminal_id_merchant_text
-			var storeID = this.eaManagement.settingsService.GetValueString(SettingType.CustomReceiptStoreID);
+			var storeID = this.eaManagement.settingsService.GetValueString(SettingType.UserField);
 			// Added even without user_text. The label then prints as ":" followed by the
 			// configured store ID.
 			lines.Add(this.CreateStringWithTextAlignedToLeftAndRightEdge(this.GetDictionaryValue(data, "user_text_" + typeString) + ":", storeID));																													//	STORE: 0001																		user_text_merchant : store id
@@ -1007,7 +1023,7 @@ namespace MelveDex.Engine.Plugin.Payex.Switch
 			int leftLength = left.Length;
 			int rightLength = right.Length;
 
-			int maxCharactersPerLine = this.eaManagement.settingsService.GetValueInt(SettingType.CustomMaxCharactersPerLine);
+			int maxCharactersPerLine = this.eaManagement.settingsService.GetValueInt(SettingType.ReceiptLineWidth);
 
 			int whiteSpaceInMiddle = maxCharactersPerLine - leftLength;
 
@@ -1023,7 +1039,7 @@ namespace MelveDex.Engine.Plugin.Payex.Switch
 		private string CenterString(string text)
 		{
 			int textLen = text.Length;
-			int maxCharactersPerLine = this.eaManagement.settingsService.GetValueInt(SettingType.CustomMaxCharactersPerLine);
+			int maxCharactersPerLine = this.eaManagement.settingsService.GetValueInt(SettingType.ReceiptLineWidth);
 			return text.PadLeft((maxCharactersPerLine + textLen) / 2);
 		}
 
@@ -1067,12 +1083,12 @@ namespace MelveDex.Engine.Plugin.Payex.Switch
 			// front; total, cashback and tip are then range-checked.
 			if (request.AmountBreakdown == null)
 			{
-				throw new global::Engine.Domain.EFT.EFTArgumentException(EFTException.EFTErrorCode.EFT_DEV_ARGUMENT_ERROR, ParamName.amountBreakdown, "Needs to have a value");
+				throw new global::MelveDex.Engine.Domain.EFT.EFTArgumentException(EFTException.EFTErrorCode.EFT_DEV_ARGUMENT_ERROR, ParamName.amountBreakdown, "Needs to have a value");
 			}
 
 			if (request.AmountBreakdown.TotalAmount == decimal.Zero)
 			{
-				throw new global::Engine.Domain.EFT.EFTArgumentException(EFTException.EFTErrorCode.EFT_DEV_ARGUMENT_ERROR, ParamName.amountBreakdown_TotalAmount, "Amount can't be equal to 0");
+				throw new global::MelveDex.Engine.Domain.EFT.EFTArgumentException(EFTException.EFTErrorCode.EFT_DEV_ARGUMENT_ERROR, ParamName.amountBreakdown_TotalAmount, "Amount can't be equal to 0");
 			}
 
 			this.VerifyAmount(request.AmountBreakdown.TotalAmount, ParamName.amountBreakdown_TotalAmount);
@@ -1091,7 +1107,7 @@ namespace MelveDex.Engine.Plugin.Payex.Switch
 
 			if (amount < decimal.Zero)
 			{
-				throw new global::Engine.Domain.EFT.EFTArgumentException(EFTException.EFTErrorCode.EFT_DEV_ARGUMENT_ERROR, paramName, "Amount can't be less than zero.");
+				throw new global::MelveDex.Engine.Domain.EFT.EFTArgumentException(EFTException.EFTErrorCode.EFT_DEV_ARGUMENT_ERROR, paramName, "Amount can't be less than zero.");
 			}
 
 			// Keeps amount * 100 within int for SendAmountConverter: 21474836 * 100 =
@@ -1099,7 +1115,7 @@ namespace MelveDex.Engine.Plugin.Payex.Switch
 			// negatives are rejected.
 			if (amount >= 21474836)
 			{
-				throw new global::Engine.Domain.EFT.EFTArgumentException(EFTException.EFTErrorCode.EFT_DEV_ARGUMENT_ERROR, paramName, "Amount is can't be larger than " + 21474836);
+				throw new global::MelveDex.Engine.Domain.EFT.EFTArgumentException(EFTException.EFTErrorCode.EFT_DEV_ARGUMENT_ERROR, paramName, "Amount is can't be larger than " + 21474836);
 			}
 		}
 
@@ -1110,7 +1126,7 @@ namespace MelveDex.Engine.Plugin.Payex.Switch
 		{
 			if (ab.CurrencyCode != terminalCurrency)
 			{
-				throw new global::Engine.Domain.EFT.EFTArgumentException(EFTException.EFTErrorCode.EFT_DEV_ARGUMENT_ERROR, ParamName.amountBreakdown_CurrencyCode, ab.CurrencyCode.ToString(), "Currency code mismatch");
+				throw new global::MelveDex.Engine.Domain.EFT.EFTArgumentException(EFTException.EFTErrorCode.EFT_DEV_ARGUMENT_ERROR, ParamName.amountBreakdown_CurrencyCode, ab.CurrencyCode.ToString(), "Currency code mismatch");
 			}
 		}
 
