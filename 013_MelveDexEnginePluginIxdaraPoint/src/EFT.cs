@@ -475,7 +475,7 @@ namespace MelveDex.Engine.Plugin.Ixdara.Point
             requestXml.Element("TRANSACTION")?.Add(new XElement("MAC", base64Mac));
             // end of message integrity routines
 
-            bool useEncryption = eaManagement.GetSettingsService().GetValueBool(SettingType.IxdaraEncryptionFlag);
+            bool useEncryption = eaManagement.GetSettingsService().GetValueBool(SettingType.UseEncryption);
 
             var responseXml = await eaManagement.SendToDal(requestXml, useSecondaryPort, useEncryption, disconnectOnExit);
 
@@ -804,12 +804,13 @@ namespace MelveDex.Engine.Plugin.Ixdara.Point
 
         private TransactionType GetTransactionType(string transactionType)
         {
-            // Only SALE, REFUND and VOID are mapped; any other command text gives Unknown.
+            // Only SALE, REFUND/CREDIT and VOID are mapped; any other command text gives Unknown.
             switch (transactionType)
             {
                 case "SALE":
                     return TransactionType.Payment;
                 case "REFUND":
+                case "CREDIT":
                     return TransactionType.Refund;
                 case "VOID":
                     return TransactionType.Void;
