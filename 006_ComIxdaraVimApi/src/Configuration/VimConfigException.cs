@@ -104,7 +104,7 @@ namespace Com.Ixdara.Vim.Api.Configuration
                 JValue* __args = stackalloc JValue[2];
                 __args[0] = new JValue(native_p0);
                 // A null cause is passed to Java as a null reference.
-                __args[1] = new JValue((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object)(p1)).Handle);
+                __args[1] = new JValue((p1 == null) ? IntPtr.Zero : p1.Handle);
                 if (((object)this).GetType() != typeof(VimConfigException))
                 {
                     SetHandle(JNIEnv.StartCreateInstance(((object)this).GetType(), "(Ljava/lang/String;Ljava/lang/Throwable;)V", __args), JniHandleOwnership.TransferLocalRef);

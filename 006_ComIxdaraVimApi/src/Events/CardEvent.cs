@@ -51,7 +51,6 @@ namespace Com.Ixdara.Vim.Api.Events
 			return cb_getEcrId;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static IntPtr n_GetEcrId (IntPtr jnienv, IntPtr native__this)
 		{
 			// DoNotTransfer because the Java caller still owns native__this; the wrapper must not
@@ -90,7 +89,6 @@ namespace Com.Ixdara.Vim.Api.Events
 			return cb_getTerminalId;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static IntPtr n_GetTerminalId (IntPtr jnienv, IntPtr native__this)
 		{
 			CardEvent __this = global::Java.Lang.Object.GetObject<CardEvent> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -123,7 +121,6 @@ namespace Com.Ixdara.Vim.Api.Events
 			return cb_getTimestamp;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static IntPtr n_GetTimestamp (IntPtr jnienv, IntPtr native__this)
 		{
 			CardEvent __this = global::Java.Lang.Object.GetObject<CardEvent> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -158,7 +155,6 @@ namespace Com.Ixdara.Vim.Api.Events
 			return cb_getType;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static IntPtr n_GetType (IntPtr jnienv, IntPtr native__this)
 		{
 			CardEvent __this = global::Java.Lang.Object.GetObject<CardEvent> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);

@@ -1,0 +1,29 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Ixdara.Vim.Api.Events {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.ixdara.vim.api.events']/class[@name='BarcodeScanEvent']"
+	/// <summary>
+	/// Binds the event of a barcode scanned on the terminal.
+	/// </summary>
+	[global::Android.Runtime.Register ("com/ixdara/vim/api/events/BarcodeScanEvent", DoNotGenerateAcw=true)]
+	public sealed class BarcodeScanEvent : global::Java.Lang.Object {
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/ixdara/vim/api/events/BarcodeScanEvent", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (BarcodeScanEvent); }
+		}
+
+		internal BarcodeScanEvent (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

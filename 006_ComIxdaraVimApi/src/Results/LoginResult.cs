@@ -1,0 +1,29 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Ixdara.Vim.Api.Results {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.ixdara.vim.api.results']/class[@name='LoginResult']"
+	/// <summary>
+	/// Binds the Java success result of a login.
+	/// </summary>
+	[global::Android.Runtime.Register ("com/ixdara/vim/api/results/LoginResult", DoNotGenerateAcw=true)]
+	public sealed class LoginResult : global::Java.Lang.Object {
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/ixdara/vim/api/results/LoginResult", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (LoginResult); }
+		}
+
+		internal LoginResult (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

@@ -1,0 +1,29 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Ixdara.Vim.Api.Results {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.ixdara.vim.api.results']/class[@name='ReconciliationResult']"
+	/// <summary>
+	/// Binds the Java success result of a reconciliation.
+	/// </summary>
+	[global::Android.Runtime.Register ("com/ixdara/vim/api/results/ReconciliationResult", DoNotGenerateAcw=true)]
+	public sealed class ReconciliationResult : global::Java.Lang.Object {
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/ixdara/vim/api/results/ReconciliationResult", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (ReconciliationResult); }
+		}
+
+		internal ReconciliationResult (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

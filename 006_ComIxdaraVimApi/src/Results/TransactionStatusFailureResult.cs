@@ -1,0 +1,29 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Ixdara.Vim.Api.Results {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.ixdara.vim.api.results']/class[@name='TransactionStatusFailureResult']"
+	/// <summary>
+	/// Binds the Java failure result of a transaction-status request.
+	/// </summary>
+	[global::Android.Runtime.Register ("com/ixdara/vim/api/results/TransactionStatusFailureResult", DoNotGenerateAcw=true)]
+	public sealed class TransactionStatusFailureResult : global::Java.Lang.Object {
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/ixdara/vim/api/results/TransactionStatusFailureResult", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (TransactionStatusFailureResult); }
+		}
+
+		internal TransactionStatusFailureResult (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

@@ -1,0 +1,14 @@
+// Stand-in for the Android host: Java.Lang.Enum, the base of bound Java enums.
+using System;
+using Android.Runtime;
+
+namespace Java.Lang
+{
+    public abstract class Enum : Object
+    {
+        protected Enum(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the Android host: Java.Util.Date (only named as a type by the binding).
+namespace Java.Util
+{
+    public class Date : Java.Lang.Object
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the Android host: Android.OS.Bundle, the state passed to OnCreate.
+namespace Android.OS
+{
+    public sealed class Bundle : Java.Lang.Object
+    {
+    }
+}
