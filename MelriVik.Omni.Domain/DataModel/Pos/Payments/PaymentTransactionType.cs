@@ -1,0 +1,14 @@
+namespace MelriVik.Omni.Domain.DataModel.Pos.Payments
+{
+    /// <summary>
+    /// Kind of card transaction a tender line records. REFUND and Refund are one value.
+    /// </summary>
+    public enum PaymentTransactionType
+    {
+        Undefined = 0,
+        PURCHASE = 1,
+        Refund = 2,
+        Void = 3,
+        REFUND = Refund
+    }
+}
