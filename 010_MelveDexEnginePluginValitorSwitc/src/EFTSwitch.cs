@@ -127,7 +127,7 @@ namespace MelveDex.Engine.Plugin.Valitor.Switch
                     TransactionCurrency = refundRequest.AmountBreakdown.CurrencyCode
                 };
 
-                var rawResponse = await eaManagement.dal.ProcessTransactionAsync(rawRequest.ToString());
+                var rawResponse = await eaManagement.Dal.ProcessTransactionAsync(rawRequest.ToString());
                 var refundResponse = ProcessRefundResponse(rawResponse, refundRequest);
 
                 if (refundResponse.AuthorizationStatus == AuthorizationStatus.Approved)
@@ -190,7 +190,7 @@ namespace MelveDex.Engine.Plugin.Valitor.Switch
                     MsgID = voidRequest.EFTTransactionId
                 };
 
-                var rawResponse = await eaManagement.dal.ProcessTransactionAsync(rawRequest.ToString());
+                var rawResponse = await eaManagement.Dal.ProcessTransactionAsync(rawRequest.ToString());
                 // Voids are not followed by a confirm message, unlike purchases and refunds.
                 var response = ProcessVoidResponse(rawResponse, voidRequest);
 
@@ -231,7 +231,7 @@ namespace MelveDex.Engine.Plugin.Valitor.Switch
 
             try
             {
-                var rawResponse = await eaManagement.dal.ProcessTransactionAsync(rawRequest.ToString());
+                var rawResponse = await eaManagement.Dal.ProcessTransactionAsync(rawRequest.ToString());
                 return ProcessLastTransResponse(rawResponse);
             }
             catch (EFTException)
@@ -259,7 +259,7 @@ namespace MelveDex.Engine.Plugin.Valitor.Switch
             {
                 // Returns the terminal reply unparsed. Only exceptions are wrapped, and a reply
                 // reporting an error is returned as-is.
-                return await eaManagement.dal.ProcessTransactionAsync(rawRequest.ToString());
+                return await eaManagement.Dal.ProcessTransactionAsync(rawRequest.ToString());
             }
             catch (EFTException)
             {
@@ -295,7 +295,7 @@ namespace MelveDex.Engine.Plugin.Valitor.Switch
 
             try
             {
-                var response = await eaManagement.dal.ProcessTransactionAsync(rawRequest.ToString());
+                var response = await eaManagement.Dal.ProcessTransactionAsync(rawRequest.ToString());
                 ProcessBatchResponse(response);
             }
             catch (EFTException)
@@ -397,12 +397,8 @@ namespace MelveDex.Engine.Plugin.Valitor.Switch
             {
                 throw new ArgumentOutOfRangeException(paramName, amount, $"Amount has to be less than {21474836}");
             }
-            // decimal.GetBits()[3] holds the sign in bit 31 and the scale in bits 16 to 23. On a
-            // little-endian machine those scale bits land in byte 2 here. The check tests the
-            // scale, not the fractional value. So 1500m (scale 0) passes, 15.5m (scale 1) is
-            // rejected, and 15.00m (scale 2) is rejected too, even though it is whole.
-            var bytes = BitConverter.GetBytes(decimal.GetBits(amount)[3]);
-            if (bytes[2] > 0) //Array index 2 is the scale(exponent) part of the decimal
+            // Only whole amounts are accepted: 15.00m passes and 15.5m is rejected.
+            if (decimal.Truncate(amount) != amount)
             {
                 throw new ArgumentOutOfRangeException(paramName, amount, "Valitor does not support decimals.");
             }
@@ -665,7 +661,7 @@ namespace MelveDex.Engine.Plugin.Valitor.Switch
             refundResponse.AmountBreakdown = CreateAmountBreakdown(response);
             refundResponse.EftMessage = GetDictionaryValue(response, ValitorResponse.Keys.ResponseText);
             refundResponse.VerificationMethod = EFTVerificationMethod.SignatureConfirmation;
-            refundResponse.TransactionType = TransactionType.Purchase;
+            refundResponse.TransactionType = TransactionType.Refund;
 
             refundResponse.MaskedCardNumber = GetDictionaryValue(response, ValitorResponse.Keys.CardNumber);
 
@@ -695,6 +691,16 @@ namespace MelveDex.Engine.Plugin.Valitor.Switch
             var voidResponse = new VoidResponse();
 
             voidResponse.EFTTransactionId = GetDictionaryValue(response, ValitorResponse.Keys.MsgID);
+
+            if (GetDictionaryValue(response, ValitorResponse.Keys.Approved) == "1")
+            {
+                voidResponse.AuthorizationStatus = AuthorizationStatus.Approved;
+            }
+            else
+            {
+                voidResponse.AuthorizationStatus = AuthorizationStatus.Declined;
+            }
+
             voidResponse.AmountBreakdown = CreateAmountBreakdown(response);
             voidResponse.ResultCode = ResultCode.Success;
             voidResponse.EftMessage = GetDictionaryValue(response, ValitorResponse.Keys.ResponseText);
