@@ -12,6 +12,7 @@ namespace MelriVik.Omni.Domain.DataModel.Pos.Payments
         REFERRAL = 3,
         MANUAL_VERIFICATION_REQUIRED = 4,
         NotAuthorized = 5,
+        NotStarted = 6,
         Approved = APPROVED,
         Authorized = APPROVED,
         Declined = DECLINED

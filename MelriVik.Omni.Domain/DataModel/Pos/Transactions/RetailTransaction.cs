@@ -53,6 +53,18 @@ namespace MelriVik.Omni.Domain.DataModel.Pos.Transactions
 
         public ITransactionCalculator TransactionCalculator { get; set; }
 
+        /// <summary>
+        /// The account customer of the sale, if any; it takes precedence over the loyalty contact.
+        /// </summary>
+        public Customers.Customer Customer { get; set; }
+
+        public Loyalty.Members.MemberContact LoyaltyContact { get; set; }
+
+        /// <summary>
+        /// Set when the next sale line added is a return.
+        /// </summary>
+        public bool ReturnNextSaleLine { get; set; }
+
         public List<SaleLine> SaleLines { get; private set; }
 
         public List<IncomeExpenseLine> IncomeExpenseLines { get; private set; }

@@ -1,0 +1,6 @@
+namespace MelriVik.Omni.Domain.DataModel.Pos.Replication
+{
+    public class ReplicateTransaction
+    {
+    }
+}

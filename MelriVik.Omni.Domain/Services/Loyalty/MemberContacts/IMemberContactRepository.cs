@@ -1,0 +1,6 @@
+namespace MelriVik.Omni.Domain.Services.Loyalty.MemberContacts
+{
+    public interface IMemberContactRepository
+    {
+    }
+}

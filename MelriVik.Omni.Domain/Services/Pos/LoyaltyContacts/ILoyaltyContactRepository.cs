@@ -1,0 +1,6 @@
+namespace MelriVik.Omni.Domain.Services.Pos.LoyaltyContacts
+{
+    public interface ILoyaltyContactRepository
+    {
+    }
+}

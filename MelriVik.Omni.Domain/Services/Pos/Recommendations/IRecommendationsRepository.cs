@@ -1,0 +1,6 @@
+namespace MelriVik.Omni.Domain.Services.Pos.Recommendations
+{
+    public interface IRecommendationsRepository
+    {
+    }
+}
