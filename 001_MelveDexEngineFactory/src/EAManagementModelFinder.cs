@@ -8,6 +8,8 @@ namespace MelveDex.Engine.Factory
 {
 	public enum ExternalAccessoryType {
 		None = -1,
+		NONE = None,
+		Undefined = None,
 		Mock = 0,
 		Ixdara_Point = 1,
 		PayEx_iSMP = 2,
