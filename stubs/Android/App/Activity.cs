@@ -4,7 +4,7 @@ using Android.OS;
 
 namespace Android.App
 {
-    public class Activity : Context
+    public partial class Activity : Context
     {
         /// <summary>
         /// Called when the activity starts; savedInstanceState is null on a first start.

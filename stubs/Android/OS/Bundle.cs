@@ -1,7 +1,7 @@
 // Stand-in for the Android host: Android.OS.Bundle, the state passed to OnCreate.
 namespace Android.OS
 {
-    public sealed class Bundle : Java.Lang.Object
+    public sealed partial class Bundle : Java.Lang.Object
     {
     }
 }
