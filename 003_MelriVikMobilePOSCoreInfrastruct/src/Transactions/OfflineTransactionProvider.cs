@@ -18,10 +18,11 @@ namespace MelriVik.Mobile.POS.Core.Infrastructure.Data.SQLite.Transactions
         /// </summary>
         public void Save(Connection conn, OffLineTransaction transaction, bool recursive)
         {
-            SqliteHelper.Execute(conn, "INSERT OR REPLACE INTO OFFLINE_TRANSACTIONS (ID, EMAIL, POSTED, EMAILSENT) VALUES (@p0, @p1, @p2, @p3)",
-                transaction.RetailTransaction.Id, transaction.Email, transaction.Posted ? 1 : 0, transaction.EmailSent ? 1 : 0);
+            // The sale goes first: replacing it also deletes its offline record.
             if (recursive)
                 new TransactionProvider().Save(conn, transaction.RetailTransaction, true, TransactionRepository.SavedTransactionType.Offline);
+            SqliteHelper.Execute(conn, "INSERT OR REPLACE INTO OFFLINE_TRANSACTIONS (ID, EMAIL, POSTED, EMAILSENT) VALUES (@p0, @p1, @p2, @p3)",
+                transaction.RetailTransaction.Id, transaction.Email, transaction.Posted ? 1 : 0, transaction.EmailSent ? 1 : 0);
         }
 
         public bool Exists(Connection conn, string id)
