@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using MelveDex.Engine.Domain.EFT;
 using MelveDex.Engine.Domain.ExternalAccessoryManagement;
+using MelveDex.Engine.Factory;
 using MelveDex.Engine.Domain.Services;
 using MelriVik.Omni.Domain.DataModel.Base.Base;
 using MelriVik.Omni.Domain.DataModel.Base.Retail;
@@ -156,7 +157,7 @@ namespace PaymentService
             {
                 // The refund tender is added as a negative amount, so it reduces what was paid on
                 // the sale.
-                AddCardTender(new Money(refundResponse.AmountBreakdown.TotalAmount * -1, terminal.Store.Currency), transaction, terminal, cardTenderType, "", "", Enum.GetName(typeof(EftTenderType), refundResponse.TenderType), "", refundResponse.EFTTransactionId, refundResponse.VerificationMethod, refundResponse.AuthorizationStatus, PaymentTransactionType.Refund, refundResponse.CustomerReceipt, refundResponse.MerchantReceipt);
+                AddCardTender(new Money(refundResponse.AmountBreakdown.TotalAmount * -1, terminal.Store.Currency), transaction, terminal, cardTenderType, "", refundResponse.MaskedCardNumber, Enum.GetName(typeof(EftTenderType), refundResponse.TenderType), "", refundResponse.EFTTransactionId, refundResponse.VerificationMethod, refundResponse.AuthorizationStatus, PaymentTransactionType.Refund, refundResponse.CustomerReceipt, refundResponse.MerchantReceipt);
 
             }
             catch (Exception e)

@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using MelveDex.Engine.Domain.EFT;
 using MelveDex.Engine.Domain.ExternalAccessoryManagement;
+using MelveDex.Engine.Factory;
 using MelriVik.Omni.Domain.DataModel.Base.Retail;
 using MelriVik.Omni.Domain.DataModel.Base.Setup;
 using MelriVik.Omni.Domain.DataModel.Pos.Payments;
@@ -46,7 +47,7 @@ namespace PaymentService
             // The card number must hold at least four characters, or Substring throws.
             voidRequest.CardNumberShort = tenderLine.Payment.CardNumber.Substring(tenderLine.Payment.CardNumber.Length - 4);
             voidRequest.AmountBreakdown = new AmountBreakdown();
-            voidRequest.AmountBreakdown.TotalAmount = tenderLine.Payment.Amount.Value;
+            voidRequest.AmountBreakdown.TotalAmount = Math.Abs(tenderLine.Payment.Amount.Value);
 
             VoidResponse voidResponse = null;
             if (settingsService.GetPaymentServiceProvider() != ExternalAccessoryType.Undefined)
