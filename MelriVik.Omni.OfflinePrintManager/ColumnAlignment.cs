@@ -1,0 +1,9 @@
+namespace MelriVik.Omni.OfflinePrintManager
+{
+    public enum ColumnAlignment
+    {
+        Left = 0,
+        Center,
+        Right
+    }
+}
