@@ -16,5 +16,13 @@ namespace MelriVik.Omni.Domain.DataModel.Base.Retail
         public decimal Value { get; private set; }
 
         public Currency Currency { get; set; }
+
+        /// <summary>
+        /// The value with two decimals, as printed on receipts.
+        /// </summary>
+        public string ValueFormattedForReceipt
+        {
+            get { return Value.ToString("0.00"); }
+        }
     }
 }
