@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Threading;
 using MelveDex.Engine.Domain.EFT;
 using MelveDex.Engine.Domain.Services;
@@ -12,6 +13,7 @@ using Com.Ixdara.Vim.Api.Common.Payment_instrument_data;
 using Com.Ixdara.Vim.Api.Device_requests.Print;
 using MelveDex.Engine.Plugin.Ixdara.Nordic.Switch;
 using Com.Ixdara.Vim.Api.Common.Receipt;
+using Signature = Com.Ixdara.Vim.Api.Common.Signature_capture.Signature;
 
 namespace MelveDex.Engine.Plugin.Ixdara.Nordic
 {
@@ -222,21 +224,21 @@ namespace MelveDex.Engine.Plugin.Ixdara.Nordic
             {
                 str = result.AuthorizedAmount.ToString();
                 decimal totalAmount;
-                decimal.TryParse(str, out totalAmount);
+                decimal.TryParse(str, NumberStyles.Float, CultureInfo.InvariantCulture, out totalAmount);
                 amountBreakdown.TotalAmount = totalAmount;
             }
             if (result.CashbackAmount != null)
             {
                 str = result.CashbackAmount.ToString();
                 decimal cashbackAmount;
-                decimal.TryParse(str, out cashbackAmount);
+                decimal.TryParse(str, NumberStyles.Float, CultureInfo.InvariantCulture, out cashbackAmount);
                 amountBreakdown.CashbackAmount = cashbackAmount;
             }
             if (result.TipAmount != null)
             {
                 str = result.TipAmount.ToString();
                 decimal tipAmount;
-                decimal.TryParse(str, out tipAmount);
+                decimal.TryParse(str, NumberStyles.Float, CultureInfo.InvariantCulture, out tipAmount);
                 amountBreakdown.TipAmount = tipAmount;
             }
             return amountBreakdown;
@@ -276,7 +278,7 @@ namespace MelveDex.Engine.Plugin.Ixdara.Nordic
             {
                 case "SignatureCapture":
                     return EFTVerificationMethod.Paper;
-                case "OnlinePIN":
+                case "OnLinePIN":
                     return EFTVerificationMethod.PIN;
                 case "OfflinePIN":
                     return EFTVerificationMethod.OfflinePIN;

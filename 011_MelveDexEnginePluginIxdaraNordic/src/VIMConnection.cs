@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Threading;
 using System.Threading.Tasks;
 using Com.Ixdara.Vim.Api;
@@ -93,8 +94,8 @@ namespace MelveDex.Engine.Plugin.Ixdara.Nordic
                     .EcrLanguage(LanguageType.English)
                     .Build();
 
-                vimListener.VimApi.Login(loginParameters, loginResultListener);
                 loginResultListener.SetSemaphoreSlim(signal);
+                vimListener.VimApi.Login(loginParameters, loginResultListener);
                 await signal.WaitAsync();
                 return loginResultListener.isConnected;
             }
@@ -114,8 +115,8 @@ namespace MelveDex.Engine.Plugin.Ixdara.Nordic
                     .EcrId(ercId)
                     .Build();
 
-                vimListener.VimApi.Logout(logoutParameters, logoutResultListener);
                 logoutResultListener.SetSemaphoreSlim(signal);
+                vimListener.VimApi.Logout(logoutParameters, logoutResultListener);
                 await signal.WaitAsync();
                 return logoutResultListener.isDisconnected;
             }
@@ -134,16 +135,16 @@ namespace MelveDex.Engine.Plugin.Ixdara.Nordic
                 var purchaseBuilder = new TransactionParameters.PurchaseBuilder()
                     .EcrId(transactionId)
                     .EcrTransactionId(ecrTransactionId)
-                    .Amount(new Java.Math.BigDecimal(totalAmount.ToString()))
-                    .CashbackAmount(new Java.Math.BigDecimal(cashbackAmount.ToString()))
+                    .Amount(new Java.Math.BigDecimal(totalAmount.ToString(CultureInfo.InvariantCulture)))
+                    .CashbackAmount(new Java.Math.BigDecimal(cashbackAmount.ToString(CultureInfo.InvariantCulture)))
                     .Currency(currencyType);
 
                 // (Optional) user defined data between backend systems
                 purchaseBuilder.EcrToGatewayData("DriverNumber:11,BookingNr:1243");
 
                 var transactionParameters = ((TransactionParameters.Builder)purchaseBuilder).Build();
-                vimListener.VimApi.StartTransaction(transactionParameters, transactionResultListener);
                 transactionResultListener.SetSemaphoreSlim(signal);
+                vimListener.VimApi.StartTransaction(transactionParameters, transactionResultListener);
                 await signal.WaitAsync();
 
                 return transactionResultListener.GetPaymentResponse();

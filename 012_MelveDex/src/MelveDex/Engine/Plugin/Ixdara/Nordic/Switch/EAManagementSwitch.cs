@@ -59,7 +59,7 @@ namespace MelveDex.Engine.Plugin.Ixdara.Nordic.Switch
 
         public Task<ConnectionStatus> GetConnectionStatusAsync()
         {
-            throw new System.NotImplementedException();
+            return Task.FromResult(connectionStatus);
         }
 
         public abstract Task<bool> IsPairedAsync();

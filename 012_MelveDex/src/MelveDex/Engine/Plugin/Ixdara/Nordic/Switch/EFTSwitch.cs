@@ -33,7 +33,7 @@ namespace MelveDex.Engine.Plugin.Ixdara.Nordic.Switch
 
         public bool HasJournalScreen => false;
 
-        public Task<PaymentResponse> PurchaseAsync(PaymentRequest paymentRequest)
+        public virtual Task<PaymentResponse> PurchaseAsync(PaymentRequest paymentRequest)
         {
             throw new System.NotImplementedException();
         }
