@@ -57,7 +57,7 @@ namespace MelveDex.Engine.Plugin.SytaRen.Droid
 
             await Task.Run(() =>
             {
-                if (com.GetNetworkStatus(channelType).Equals(Neptune.Communication.NetworkStatus.OPEN))
+                if (!com.GetNetworkStatus(channelType).Equals(Neptune.Communication.NetworkStatus.OPEN))
                 {
                     com.EnableChannel(channelType);
                 }

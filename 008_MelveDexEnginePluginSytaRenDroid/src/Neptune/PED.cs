@@ -17,7 +17,7 @@ namespace MelveDex.Engine.Plugin.SytaRen.Droid.Neptune
         /// </summary>
         private IPed ped;
 
-        public PED(IDAL dal)
+        public PED(Com.Pax.Dal.IDAL dal)
         {
             // Asks the DAL for the internal PED type. A null dal throws NullReferenceException
             // here.
