@@ -13,7 +13,9 @@ namespace MelveDex.Engine.Factory
 		Mock = 0,
 		Ixdara_Point = 1,
 		PayEx_iSMP = 2,
-		Valitor_iMSP = 3
+		Valitor_iMSP = 3,
+		Ixdara_Nordic = 4,
+		SytaRen = 5
 	}
 
 	public class EAManagementModelFinder
@@ -32,6 +34,10 @@ namespace MelveDex.Engine.Factory
 					return new Plugin.PayEx.iSMP.EAManagement();
 				case ExternalAccessoryType.Valitor_iMSP:
 					return new Plugin.Valitor.iSMP.EAManagement();
+				case ExternalAccessoryType.Ixdara_Nordic:
+					return new Plugin.Ixdara.Nordic.EAManagement();
+				case ExternalAccessoryType.SytaRen:
+					return new Plugin.SytaRen.Droid.EAManagement();
 				default:
 					// None, and any value cast from an integer outside the enum, lands here, so
 					// callers must handle EAException with UnknownEA rather than expect a null.
