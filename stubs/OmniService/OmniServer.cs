@@ -49,7 +49,7 @@ namespace OmniService
 
         private readonly HttpListener listener = new HttpListener();
         private readonly Dictionary<string, Func<JObject, object>> operations = new Dictionary<string, Func<JObject, object>>();
-        private readonly JsonSerializerSettings settings = new JsonSerializerSettings { ContractResolver = new DataOnlyContractResolver() };
+        private readonly JsonSerializerSettings settings = new JsonSerializerSettings { ContractResolver = new DataOnlyContractResolver(), ObjectCreationHandling = ObjectCreationHandling.Replace };
         private readonly JsonSerializer serializer;
         private readonly Seed seed;
         private readonly Dictionary<string, int> reportStart = new Dictionary<string, int>();
@@ -455,7 +455,8 @@ namespace OmniService
 
         /// <summary>
         /// Properties typed by an interface (the calculators of a sale) are behaviour, not data,
-        /// and do not travel; the same rule as the client's.
+        /// and do not travel; values sent replace construction defaults, private setters included.
+        /// The same rules as the client's.
         /// </summary>
         private class DataOnlyContractResolver : DefaultContractResolver
         {
@@ -464,6 +465,8 @@ namespace OmniService
                 var property = base.CreateProperty(member, memberSerialization);
                 if (property.PropertyType.IsInterface && !typeof(IEnumerable).IsAssignableFrom(property.PropertyType))
                     property.Ignored = true;
+                if (member is PropertyInfo info && info.GetSetMethod(true) != null)
+                    property.Writable = true;
                 return property;
             }
         }

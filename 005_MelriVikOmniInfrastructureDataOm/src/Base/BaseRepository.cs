@@ -30,11 +30,13 @@ namespace MelriVik.Omni.Infrastructure.Data.Omniservice.Base
 
         /// <summary>
         /// Wire format of models and replies. Properties typed by an interface (the calculators a
-        /// transaction is given locally) are behaviour, not data, and are not sent.
+        /// transaction is given locally) are behaviour, not data, and are not sent. A reply's values
+        /// replace the defaults its objects are constructed with, private setters included.
         /// </summary>
         public static readonly JsonSerializerSettings SerializerSettings = new JsonSerializerSettings
         {
-            ContractResolver = new DataOnlyContractResolver()
+            ContractResolver = new DataOnlyContractResolver(),
+            ObjectCreationHandling = ObjectCreationHandling.Replace
         };
 
         /// <summary>
@@ -84,6 +86,8 @@ namespace MelriVik.Omni.Infrastructure.Data.Omniservice.Base
                 var property = base.CreateProperty(member, memberSerialization);
                 if (property.PropertyType.IsInterface && !typeof(IEnumerable).IsAssignableFrom(property.PropertyType))
                     property.Ignored = true;
+                if (member is PropertyInfo info && info.GetSetMethod(true) != null)
+                    property.Writable = true;
                 return property;
             }
         }
