@@ -1,0 +1,13 @@
+// Namespaces that 014 imports but that hold no type it uses; an empty namespace only exists
+// for a using directive within the same compilation.
+namespace MelriVik.Omni.Domain.DataModel.Base.Utils
+{
+}
+
+namespace MelriVik.Omni.Domain.DataModel.Pos.SalesTransaction
+{
+}
+
+namespace Presentation.Models.Journal
+{
+}
