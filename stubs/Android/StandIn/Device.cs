@@ -98,19 +98,35 @@ namespace Android.StandIn
         }
 
         /// <summary>
-        /// Starts the app's launcher activity ([Activity(MainLauncher = true)]) and waits for it to settle.
+        /// Installs the app: its manifest and resources are read, so its preferences can be set before it starts.
         /// </summary>
-        public static void Launch(Assembly app)
+        public static void Install(Assembly app)
         {
+            package = new AppPackage(app, ResourcesDirectory);
+        }
+
+        /// <summary>
+        /// Starts the installed app's launcher activity ([Activity(MainLauncher = true)]) and waits for it to settle.
+        /// </summary>
+        public static void Launch()
+        {
+            var app = Package.Assembly;
             var main = app.GetTypes().FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>() != null && t.GetCustomAttribute<ActivityAttribute>().MainLauncher);
             if (main == null)
                 throw new ActivityNotFoundException("No launcher activity in " + app.GetName().Name);
             Launch(main);
         }
 
+        public static void Launch(Assembly app)
+        {
+            Install(app);
+            Launch();
+        }
+
         public static void Launch(Type activityType)
         {
-            package = new AppPackage(activityType.Assembly, ResourcesDirectory);
+            if (package == null || package.Assembly != activityType.Assembly)
+                Install(activityType.Assembly);
             launched = true;
             SendConnectivity();
             StartActivity(null, new Intent(Application.Context, activityType), -1);
@@ -470,7 +486,7 @@ namespace Android.StandIn
             var textView = view as TextView;
             string label = view.Id != View.NoId ? Name(view.Id) : null;
             string text = textView == null ? null : view is EditText ? "[" + textView.Text + "]" + (textView.Text.Length == 0 && textView.Hint != null ? " (" + textView.Hint + ")" : "") : textView.Text;
-            if (label == null && string.IsNullOrEmpty(text))
+            if (string.IsNullOrEmpty(text) && (label == null || textView != null))
                 return;
             s.AppendLine(indent + (label != null ? label + ": " : "") + text + (view.Enabled ? "" : " (disabled)"));
         }
