@@ -11,3 +11,7 @@ namespace MelriVik.Omni.Domain.DataModel.Pos.SalesTransaction
 namespace Presentation.Models.Journal
 {
 }
+
+namespace MelriVik.Omni.Domain.DataModel.Pos.Transactions.Calculators.Tax
+{
+}

@@ -1,5 +1,6 @@
 using Android.Content;
 using Android.Net;
+using Infrastructure.Devices.Printer.Base;
 using MelriVik.Mobile.POS.Core.Infrastructure.Data.SQLite.Log;
 using MelriVik.Omni.Domain.DataModel.Base.Setup;
 using MelriVik.Omni.Domain.DataModel.Pos.Transactions;
@@ -20,6 +21,11 @@ namespace Presentation.Utils
         /// The open sale, or null when none is open.
         /// </summary>
         public static RetailTransaction Transaction { get; set; }
+
+        /// <summary>
+        /// The mobile printer, made on first print from the printer preference.
+        /// </summary>
+        public static IPrinter Printer { get; set; }
 
         /// <summary>
         /// The terminal of the session, its Store and logged-in Staff set.
