@@ -136,6 +136,8 @@ namespace MelveDex.Engine.Plugin.Payex.Switch
                         int timeout = timeoutLength == 0 ? SocketTimeout : timeoutLength;
                         if (await Task.WhenAny(readTask, Task.Delay(timeout * 1000)) == readTask)
                         {
+                            // A reset connection fails the read; awaiting it raises the IOException.
+                            await readTask;
                             c = Encoding.UTF8.GetChars(buf);
                             sb.Append(c);
                         }

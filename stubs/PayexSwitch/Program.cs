@@ -1,0 +1,22 @@
+// Stand-in for the PayEx switch: starts SwitchServer on 127.0.0.1:9599 as its own program.
+namespace PayexSwitch
+{
+    using System;
+    using System.Threading;
+
+    public static class Program
+    {
+        public static void Main(string[] args)
+        {
+            SwitchServer server = new SwitchServer { Log = Console.Out };
+            server.Start();
+            Console.WriteLine("PayEx switch stand-in on 127.0.0.1:" + server.Port + ", currency " + server.CurrencyCode
+                + ", card limit " + SwitchServer.FormatAmount(server.Limit) + ". Ctrl+C stops it.");
+
+            ManualResetEvent stop = new ManualResetEvent(false);
+            Console.CancelKeyPress += (sender, e) => { e.Cancel = true; stop.Set(); };
+            stop.WaitOne();
+            server.Stop();
+        }
+    }
+}
