@@ -119,6 +119,7 @@ INSERT INTO TAXSETUP VALUES ('DOM','STD',24,0);", conn))
             Payment voidPayment = sale.TenderLines.Last().Payment;
             Assert.Equal(PaymentTransactionType.Void, voidPayment.TransactionType);
             Assert.Equal(1, voidPayment.Amount.Value);
+            Assert.Equal(sale.GrossAmount.Value, sale.BalanceAmount.Value);
             Assert.Equal(new[] { "PrintReceipts " + AuthorizationStatus.Authorized, "CheckTransactionStatus", "PrintVoidReceipts " + AuthorizationStatus.Authorized }, controller.Calls);
         }
     }
