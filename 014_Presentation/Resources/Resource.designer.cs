@@ -94,6 +94,9 @@ namespace Presentation
 		public partial class Menu
 		{
 			
+			// aapt resource value: 0x7F040002
+			public const int OfflineTransactionMenu = 2130968578;
+			
 			// aapt resource value: 0x7F040000
 			public const int RetailHomeInventoryMenu = 2130968576;
 			
@@ -201,6 +204,9 @@ namespace Presentation
 			// aapt resource value: 0x7F060017
 			public const int Password = 2131099671;
 			
+			// aapt resource value: 0x7F060036
+			public const int PostOfflineTransactions = 2131099702;
+			
 			// aapt resource value: 0x7F060018
 			public const int print_failed = 2131099672;
 			
@@ -306,6 +312,9 @@ namespace Presentation
 			
 			// aapt resource value: 0x7F070000
 			public const int action_inventory = 2131165184;
+			
+			// aapt resource value: 0x7F070020
+			public const int action_postOfflineTransactions = 2131165216;
 			
 			// aapt resource value: 0x7F070001
 			public const int action_resetHints = 2131165185;
