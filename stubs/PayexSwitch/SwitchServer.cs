@@ -65,6 +65,12 @@ namespace PayexSwitch
         public int StepDelay { get; set; } = 300;
 
         /// <summary>
+        /// When set, the next transaction is completed but its answer is lost: the connection is
+        /// reset instead, as when the POS loses the switch in the middle of the answer.
+        /// </summary>
+        public bool LoseNextAnswer { get; set; }
+
+        /// <summary>
         /// Where messages in and out are written, if set.
         /// </summary>
         public TextWriter Log { get; set; }
@@ -275,6 +281,12 @@ namespace PayexSwitch
             {
                 result = type == "reversal" ? this.Reverse() : this.Authorize(type, data);
                 this.last = result;
+            }
+            if (this.LoseNextAnswer)
+            {
+                this.LoseNextAnswer = false;
+                stream.Socket.Close(0);
+                return;
             }
             await this.WriteFrameAsync(stream, result.Result.DeepClone().AsObject());
         }

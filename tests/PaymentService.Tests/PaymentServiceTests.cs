@@ -122,5 +122,37 @@ INSERT INTO TAXSETUP VALUES ('DOM','STD',24,0);", conn))
             Assert.Equal(sale.GrossAmount.Value, sale.BalanceAmount.Value);
             Assert.Equal(new[] { "PrintReceipts " + AuthorizationStatus.Authorized, "CheckTransactionStatus", "PrintVoidReceipts " + AuthorizationStatus.Authorized }, controller.Calls);
         }
+
+        [Fact]
+        public async Task ConnectionLostDuringAPurchaseFlagsTheSaleAndRecoverySettlesItFromTheSwitch()
+        {
+            var server = new PayexSwitch.SwitchServer { CurrencyCode = "ISK", StepDelay = 0 };
+            server.Start();
+            try
+            {
+                settings.SetPaymentServiceProvider(ExternalAccessoryType.PayEx_iSMP);
+                await settings.InitConnection();
+                await Purchases.PurchaseAsync(sale, card, 2);
+                Assert.Equal(AuthorizationStatus.APPROVED, sale.TenderLines.Single().Payment.AuthorizationStatus);
+
+                server.LoseNextAnswer = true;
+                await Purchases.PurchaseAsync(sale, card, 3);
+                Assert.True(sale.CouldHaveLostPaymentData);
+                Assert.Single(sale.TenderLines);
+
+                await Purchases.PurchaseAsync(sale, card, 3);
+                Assert.Equal("RecoverTransaction", controller.Calls.Last());
+                Assert.True(await new RecoveryService(controller, settings, Purchases, new RefundService(new TransactionService(repository), controller, settings, sale.Terminal), new VoidService(controller, settings, new TransactionService(repository))).Recover(sale, sale.Terminal, card));
+
+                Assert.False(sale.CouldHaveLostPaymentData);
+                Assert.Equal(new[] { 2m, 3m }, sale.TenderLines.Select(x => x.Payment.Amount.Value));
+                Assert.Equal(AuthorizationStatus.APPROVED, sale.TenderLines[1].Payment.AuthorizationStatus);
+            }
+            finally
+            {
+                server.Stop();
+                await settings.TerminateConnection();
+            }
+        }
     }
 }
