@@ -2,11 +2,13 @@
 // device's preferences, launches it, and turns each typed line into what a user would do, printing
 // the screen after each:
 //   dotnet run --project examples/PosApp -- [--data DIR] [--seed] [--open-sale] [--service URL] [--terminal ID]
+//                                          [--printer None|Bixolon|ZQ110|CloudPrinter]
 using System;
 using System.IO;
 using Android.App;
 using Android.Preferences;
 using Android.StandIn;
+using Infrastructure.Devices.Printer.Base;
 using Presentation.Activities.Login;
 
 namespace PosApp
@@ -25,7 +27,7 @@ namespace PosApp
         public static int Main(string[] args)
         {
             string data = Path.GetFullPath("pos-data");
-            string service = null, terminal = null;
+            string service = null, terminal = null, printer = null;
             bool seed = false, openSale = false;
             for (int i = 0; i < args.Length; i++)
             {
@@ -34,6 +36,7 @@ namespace PosApp
                     case "--data": data = Path.GetFullPath(args[++i]); break;
                     case "--service": service = args[++i]; break;
                     case "--terminal": terminal = args[++i]; break;
+                    case "--printer": printer = args[++i]; break;
                     case "--seed": seed = true; break;
                     case "--open-sale": openSale = true; break;
                     default: Console.Error.WriteLine("Unknown option " + args[i]); return 2;
@@ -53,6 +56,8 @@ namespace PosApp
                 edit.PutString("ServiceUrl", service ?? "http://127.0.0.1:5080");
             if (terminal != null || !preferences.Contains("TerminalId"))
                 edit.PutString("TerminalId", terminal ?? "T1");
+            if (printer != null)
+                edit.PutInt("SelectedPrinter", (int)Enum.Parse<PrinterTypes>(printer, true));
             edit.Commit();
 
             Device.Launch();
