@@ -180,6 +180,7 @@ namespace PaymentService
             response.AuthorizationStatus = baseResponse.AuthorizationStatus;
             response.VerificationMethod = baseResponse.VerificationMethod;
             response.EFTTransactionId = baseResponse.EFTTransactionId;
+            response.MaskedCardNumber = baseResponse.MaskedCardNumber;
             response.TenderType = baseResponse.TenderType;
             response.TransactionType = baseResponse.TransactionType;
             response.ResultCode = baseResponse.ResultCode;

@@ -102,6 +102,10 @@ namespace PaymentService.Example
                 case "unpair":
                     Console.WriteLine("unpaired: " + await settings.UnpairDeviceAsync());
                     break;
+                case "connect":
+                    await settings.InitConnection();
+                    Console.WriteLine("status: " + settings.PedConnectionStatus);
+                    break;
                 case "status":
                     Console.WriteLine("status: " + await settings.GetConnectionStatus());
                     break;
@@ -127,7 +131,7 @@ namespace PaymentService.Example
                     await settings.TerminateConnection();
                     break;
                 default:
-                    Console.WriteLine("commands: provider None|Mock|PayEx_iSMP|Valitor_iMSP|Ixdara_Point, settings, set <SettingType> <value>, pair, unpair, status, purchase <amount>, refund <amount>, void <line>, recover, sale, quit");
+                    Console.WriteLine("commands: provider None|Mock|PayEx_iSMP|Valitor_iMSP|Ixdara_Point, settings, set <SettingType> <value>, pair, unpair, connect, status, purchase <amount>, refund <amount>, void <line>, recover, sale, quit");
                     break;
             }
         }

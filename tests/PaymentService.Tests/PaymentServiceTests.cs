@@ -147,6 +147,7 @@ INSERT INTO TAXSETUP VALUES ('DOM','STD',24,0);", conn))
                 Assert.False(sale.CouldHaveLostPaymentData);
                 Assert.Equal(new[] { 2m, 3m }, sale.TenderLines.Select(x => x.Payment.Amount.Value));
                 Assert.Equal(AuthorizationStatus.APPROVED, sale.TenderLines[1].Payment.AuthorizationStatus);
+                Assert.EndsWith("0019", sale.TenderLines[1].Payment.CardNumber);
             }
             finally
             {
