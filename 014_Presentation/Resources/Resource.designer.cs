@@ -81,6 +81,12 @@ namespace Presentation
 			// aapt resource value: 0x7F030006
 			public const int FragmentRetailHomeFunctions = 2130903046;
 			
+			// aapt resource value: 0x7F030007
+			public const int FragmentPluMenuItem = 2130903047;
+			
+			// aapt resource value: 0x7F030008
+			public const int FragmentPosTotal = 2130903048;
+			
 			static Layout()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -102,6 +108,9 @@ namespace Presentation
 			
 			// aapt resource value: 0x7F040001
 			public const int RetailHomeMenu = 2130968577;
+			
+			// aapt resource value: 0x7F040003
+			public const int RetailPosMenu = 2130968579;
 			
 			static Menu()
 			{
@@ -408,6 +417,15 @@ namespace Presentation
 			
 			// aapt resource value: 0x7F07001F
 			public const int viewPagerPluMenuIndicator = 2131165215;
+			
+			// aapt resource value: 0x7F070021
+			public const int action_pluMenu = 2131165217;
+			
+			// aapt resource value: 0x7F070022
+			public const int linearLayoutPluMenuItems = 2131165218;
+			
+			// aapt resource value: 0x7F070023
+			public const int textViewTotal = 2131165219;
 			
 			static Id()
 			{

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Threading.Tasks;
 using Android.Content;
 using MelriVik.Mobile.POS.Core.Infrastructure.Data.SQLite.Items;
@@ -38,6 +39,24 @@ namespace Presentation.Models
             catch (Exception ex)
             {
                 LogError(ex, "The item could not be read");
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// The PLU menu of the current store, by page and place on the page, or null when it could
+        /// not be read.
+        /// </summary>
+        public async Task<List<PLUMenuRetailItem>> GetPluMenuRetailItems()
+        {
+            string storeId = AppData.TerminalGetCurrent(Context).Store.Id;
+            try
+            {
+                return await Task.Run(() => new PluRepository().GetPluMenuRetailItems(storeId));
+            }
+            catch (Exception ex)
+            {
+                LogError(ex, "The PLU menu could not be read");
                 return null;
             }
         }

@@ -225,6 +225,25 @@ namespace Android.StandIn
         }
 
         /// <summary>
+        /// Swipes the pager with this id name to its next page (or, with back, its previous one). False if there
+        /// is none.
+        /// </summary>
+        public static bool Swipe(string idName, bool back = false)
+        {
+            bool moved = false;
+            Run(() =>
+            {
+                var pager = FindView(idName) as Android.Support.V4.View.ViewPager;
+                if (pager == null || !IsShown(pager))
+                    throw new InvalidOperationException(idName + " is no pager that can be swiped");
+                int page = pager.CurrentItem;
+                pager.CurrentItem = page + (back ? -1 : 1);
+                moved = pager.CurrentItem != page;
+            });
+            return moved;
+        }
+
+        /// <summary>
         /// The options menu as shown now.
         /// </summary>
         public static IList<IMenuItem> MenuItems()
@@ -485,7 +504,7 @@ namespace Android.StandIn
             }
             var textView = view as TextView;
             string label = view.Id != View.NoId ? Name(view.Id) : null;
-            string text = textView == null ? null : view is EditText ? "[" + textView.Text + "]" + (textView.Text.Length == 0 && textView.Hint != null ? " (" + textView.Hint + ")" : "") : textView.Text;
+            string text = textView == null ? (view as Xamarin.ViewPagerIndicator.LinePageIndicator)?.PageText : view is EditText ? "[" + textView.Text + "]" + (textView.Text.Length == 0 && textView.Hint != null ? " (" + textView.Hint + ")" : "") : textView.Text;
             if (string.IsNullOrEmpty(text) && (label == null || textView != null))
                 return;
             s.AppendLine(indent + (label != null ? label + ": " : "") + text + (view.Enabled ? "" : " (disabled)"));

@@ -44,6 +44,15 @@ namespace Android.Views
 
         public Java.Lang.Object Tag { get; set; }
 
+        /// <summary>
+        /// How opaque and how large the view would be drawn (1 = as laid out).
+        /// </summary>
+        public float Alpha { get; set; } = 1;
+
+        public float ScaleX { get; set; } = 1;
+
+        public float ScaleY { get; set; } = 1;
+
         public IViewParent Parent { get; internal set; }
 
         public event EventHandler Click;

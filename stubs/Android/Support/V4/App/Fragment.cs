@@ -7,6 +7,8 @@ using Android.Views;
 
 namespace Android.Support.V4.App
 {
+    using View = global::Android.Views.View;
+
     public class Fragment : Java.Lang.Object
     {
         private FragmentManager childFragmentManager;
@@ -25,7 +27,16 @@ namespace Android.Support.V4.App
 
         public FragmentManager ChildFragmentManager
         {
-            get { return childFragmentManager ?? (childFragmentManager = new FragmentManager(null, this)); }
+            get
+            {
+                // Made on first use, it starts in this fragment's state.
+                if (childFragmentManager == null)
+                {
+                    childFragmentManager = new FragmentManager(null, this);
+                    childFragmentManager.Dispatch(State);
+                }
+                return childFragmentManager;
+            }
         }
 
         internal FragmentManager ChildFragmentManagerOrNull
