@@ -12,7 +12,8 @@ namespace PosApp
     /// <summary>
     /// Fills a local database with what replication would have brought: stores S1 and S2 with
     /// terminals T1 and T2, staff 101 (password 1234), the back-office stand-in's items with
-    /// barcodes and prices, the tax setup, two hints of staff 101, and one sale in the journal
+    /// barcodes and prices, the tax setup, two hints of staff 101, store S1's PLU menu (Coffee and
+    /// Bagel on page 1, Mug on page 2), and one sale in the journal
     /// (receipt R0001). With openSale, an unfinished sale is kept too.
     /// </summary>
     public static class LocalSeed
@@ -41,7 +42,8 @@ INSERT OR REPLACE INTO PRICE VALUES ('S1','1001','PCS','','','','ISK',3.5,0);
 INSERT OR REPLACE INTO PRICE VALUES ('S1','1002','PCS','','','','ISK',4.2,0);
 INSERT OR REPLACE INTO PRICE VALUES ('S1','2001','PCS','','','','ISK',12.4,0);
 INSERT OR REPLACE INTO TAXSETUP VALUES ('DOMESTIC','FOOD',11,0), ('DOMESTIC','STANDARD',24,0);
-INSERT OR REPLACE INTO HINTS VALUES ('101',1,3), ('101',2,1);", conn))
+INSERT OR REPLACE INTO HINTS VALUES ('101',1,3), ('101',2,1);
+INSERT OR REPLACE INTO PLU VALUES ('S1',1,0,'1001','Coffee','',0), ('S1',1,1,'1002','Bagel','',0), ('S1',2,0,'2001','Mug','',0);", conn))
                 command.ExecuteNonQuery();
             SqliteHelper.CloseDBConnection(conn);
 

@@ -2,7 +2,7 @@
 // device's preferences, launches it, and turns each typed line into what a user would do, printing
 // the screen after each:
 //   dotnet run --project examples/PosApp -- [--data DIR] [--seed] [--open-sale] [--service URL] [--terminal ID]
-//                                          [--printer None|Bixolon|ZQ110|CloudPrinter]
+//                                          [--printer None|Bixolon|ZQ110|CloudPrinter] [--tablet]
 using System;
 using System.IO;
 using Android.App;
@@ -19,6 +19,7 @@ namespace PosApp
   type <field> <text>   type into a field (by its id name), e.g. type editTextStaffId 101
   tap <view>            tap a view by its id name, e.g. tap buttonLogin
   menu <item>           choose a menu item by id name or title, e.g. menu action_switchStore
+  swipe <pager> [back]  turn a pager to its next (or previous) page, e.g. swipe viewPagerPluMenu
   back | up             the Back key | the action bar's Up button
   answer <button>       answer the open dialog: yes, no, ok, cancel, positive, negative
   online | offline      turn the device's network on or off
@@ -28,7 +29,7 @@ namespace PosApp
         {
             string data = Path.GetFullPath("pos-data");
             string service = null, terminal = null, printer = null;
-            bool seed = false, openSale = false;
+            bool seed = false, openSale = false, tablet = false;
             for (int i = 0; i < args.Length; i++)
             {
                 switch (args[i])
@@ -39,6 +40,7 @@ namespace PosApp
                     case "--printer": printer = args[++i]; break;
                     case "--seed": seed = true; break;
                     case "--open-sale": openSale = true; break;
+                    case "--tablet": tablet = true; break;
                     default: Console.Error.WriteLine("Unknown option " + args[i]); return 2;
                 }
             }
@@ -49,6 +51,8 @@ namespace PosApp
                 LocalSeed.Run(database, openSale);
 
             Device.DataDirectory = data;
+            if (tablet)
+                Device.SmallestScreenWidthDp = 600;
             Device.Install(typeof(LoginActivity).Assembly);
             var preferences = PreferenceManager.GetDefaultSharedPreferences(Application.Context);
             var edit = preferences.Edit().PutString("DatabasePath", database);
@@ -77,6 +81,7 @@ namespace PosApp
                     {
                         case "type": Device.TypeText(words[1], words.Length > 2 ? words[2] : ""); break;
                         case "tap": done = Device.Tap(words[1]); break;
+                        case "swipe": done = Device.Swipe(words[1], words.Length > 2 && words[2] == "back"); break;
                         case "menu": done = Device.ChooseMenuItem(line.Trim().Substring(5).Trim()); break;
                         case "back": Device.Back(); break;
                         case "up": Device.Up(); break;
