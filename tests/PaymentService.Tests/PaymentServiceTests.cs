@@ -148,6 +148,8 @@ INSERT INTO TAXSETUP VALUES ('DOM','STD',24,0);", conn))
                 Assert.Equal(new[] { 2m, 3m }, sale.TenderLines.Select(x => x.Payment.Amount.Value));
                 Assert.Equal(AuthorizationStatus.APPROVED, sale.TenderLines[1].Payment.AuthorizationStatus);
                 Assert.EndsWith("0019", sale.TenderLines[1].Payment.CardNumber);
+                Assert.Contains("GODKJENT", sale.TenderLines[1].Payment.ReceiptInfo[0].Value);
+                Assert.Equal(2, repository.GetFirstUnfinishedTransaction().TenderLines.Count);
             }
             finally
             {
