@@ -44,14 +44,15 @@ namespace PaymentService
             // The stored card type must match a TenderType name exactly, or Enum.Parse throws
             // before the terminal is contacted.
             voidRequest.TenderType = (TenderType)Enum.Parse(typeof(TenderType), tenderLine.Payment.CardType);
-            // The card number must hold at least four characters, or Substring throws.
-            voidRequest.CardNumberShort = tenderLine.Payment.CardNumber.Substring(tenderLine.Payment.CardNumber.Length - 4);
             voidRequest.AmountBreakdown = new AmountBreakdown();
             voidRequest.AmountBreakdown.TotalAmount = Math.Abs(tenderLine.Payment.Amount.Value);
 
             VoidResponse voidResponse = null;
             if (settingsService.GetPaymentServiceProvider() != ExternalAccessoryType.Undefined)
             {
+                // Only a terminal void sends the card's last four digits; a tender approved with no
+                // provider has no card number.
+                voidRequest.CardNumberShort = tenderLine.Payment.CardNumber.Substring(tenderLine.Payment.CardNumber.Length - 4);
                 var ea = settingsService.GetEaManagement();
 
                 var eft = ea.GetEFT();

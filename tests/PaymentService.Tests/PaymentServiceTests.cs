@@ -91,15 +91,34 @@ INSERT INTO TAXSETUP VALUES ('DOM','STD',24,0);", conn))
         }
 
         [Fact]
-        public async Task PurchaseWithNoProviderIsApprovedLocally()
+        public async Task MockPurchaseNotApprovedStaysOnTheSaleAndPaysNothing()
+        {
+            settings.SetPaymentServiceProvider(ExternalAccessoryType.Mock);
+
+            await Purchases.PurchaseAsync(sale, card, 3);
+
+            Assert.NotEqual(AuthorizationStatus.APPROVED, sale.TenderLines.Single().Payment.AuthorizationStatus);
+            Assert.Equal(0, sale.PaymentAmount.Value);
+            Assert.Equal(sale.GrossAmount.Value, sale.BalanceAmount.Value);
+        }
+
+        [Fact]
+        public async Task PurchaseWithNoProviderIsApprovedLocallyAndCanBeVoided()
         {
             settings.SetPaymentServiceProvider(ExternalAccessoryType.None);
 
             await Purchases.PurchaseAsync(sale, card, 1240);
 
-            Assert.Equal(AuthorizationStatus.APPROVED, sale.TenderLines.Single().Payment.AuthorizationStatus);
+            PaymentLine tender = sale.TenderLines.Single();
+            Assert.Equal(AuthorizationStatus.APPROVED, tender.Payment.AuthorizationStatus);
             Assert.Equal(0, sale.BalanceAmount.Value);
             Assert.Equal(new[] { "PrintReceipts APPROVED", "CheckTransactionStatus" }, controller.Calls);
+
+            await new VoidService(controller, settings, new TransactionService(repository)).Void(sale, sale.Terminal, tender, true);
+
+            Assert.True(tender.Voided);
+            Assert.Equal(1240, sale.BalanceAmount.Value);
+            Assert.Equal("PrintVoidReceipts " + AuthorizationStatus.Authorized, controller.Calls.Last());
         }
 
         [Fact]

@@ -104,8 +104,9 @@ namespace MelriVik.Omni.Domain.DataModel.Pos.Transactions
 
         /// <summary>
         /// Sums the lines that are not voided; a void tender only records the void of another line,
-        /// so it is no payment. The manual discount on the sale lowers the VAT in
-        /// proportion, and the balance is what is left to pay of the gross amount.
+        /// so it is no payment, and a card (EFT) tender pays only when it was approved. The manual
+        /// discount on the sale lowers the VAT in proportion, and the balance is what is left to pay
+        /// of the gross amount.
         /// </summary>
         public override void CalculateTotals()
         {
@@ -119,7 +120,8 @@ namespace MelriVik.Omni.Domain.DataModel.Pos.Transactions
             decimal tax = salesGross == 0 ? 0 : Round(lineTax * (salesGross - headDiscount) / salesGross);
             decimal incomeExpense = IncomeExpenseLines.Where(x => !x.Voided).Sum(x => x.Amount.Value);
             decimal gross = salesGross - headDiscount + incomeExpense;
-            decimal payment = TenderLines.Where(x => !x.Voided && x.Payment.TransactionType != Payments.PaymentTransactionType.Void).Sum(x => x.Payment.Amount.Value);
+            decimal payment = TenderLines.Where(x => !x.Voided && x.Payment.TransactionType != Payments.PaymentTransactionType.Void
+                && (x.Payment.TenderType?.Function != TenderTypes.TenderTypeFunction.FUNCTION_EFT || x.Payment.AuthorizationStatus == Payments.AuthorizationStatus.APPROVED)).Sum(x => x.Payment.Amount.Value);
 
             ManualDiscount.Amount = new Money(headDiscount, currency);
             IncomeExpenseAmount = new Money(incomeExpense, currency);
