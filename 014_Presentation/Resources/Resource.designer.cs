@@ -153,6 +153,9 @@ namespace Presentation
 			// aapt resource value: 0x7F060003
 			public const int Cancel = 2131099651;
 			
+			// aapt resource value: 0x7F060037
+			public const int ChooseStore = 2131099703;
+			
 			// aapt resource value: 0x7F060004
 			public const int ClearHints = 2131099652;
 			

@@ -155,18 +155,23 @@ namespace Presentation.Tests
         }
 
         [Fact]
-        public void SwitchStoreLogsTheSameStaffInAgain()
+        public void SwitchStoreLogsTheSameStaffInOnTheChosenStoresTerminal()
         {
             Launch();
             LogIn(LocalSeed.Password);
             var home = Current;
-            SetPreference("TerminalId", "T2");
 
             Device.ChooseMenuItem("action_switchStore");
+            Assert.IsType<LoginActivity>(Current);
+            Assert.Contains("* S1 Main street", Device.Describe());
+            Device.AnswerDialog("S2 Harbour");
+
             Assert.IsType<RetailHomeActivity>(Current);
             Assert.NotSame(home, Current);
+            Assert.Equal("T2", AppData.TerminalGetCurrent(Current).Id);
             Assert.Equal("S2", AppData.TerminalGetCurrent(Current).Store.Id);
             Assert.Equal(LocalSeed.StaffId, AppData.TerminalGetCurrent(Current).Staff.Id);
+            Assert.Equal("T2", PreferenceManager.GetDefaultSharedPreferences(Application.Context).GetString("TerminalId", null));
         }
 
         [Fact]

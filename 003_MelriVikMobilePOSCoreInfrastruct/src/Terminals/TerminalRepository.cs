@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Infrastructure.Data.SQLite;
 using MelriVik.Mobile.POS.Core.Infrastructure.Data.SQLite.DB;
@@ -15,6 +16,16 @@ namespace MelriVik.Mobile.POS.Core.Infrastructure.Data.SQLite.Terminals
             using (var conn = new Connection())
                 return SqliteHelper.Query(conn, r => new Terminal { Id = r["ID"].ToString(), Name = r["NAME"].ToString(), Store = new Store { Id = r["STOREID"].ToString() } },
                     "SELECT ID, NAME, STOREID FROM TERMINAL WHERE ID=@p0 AND ISDELETED=0", id).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// The first terminal of each store that has one, with its store (id and name), by store id.
+        /// </summary>
+        public List<Terminal> GetStoreTerminals()
+        {
+            using (var conn = new Connection())
+                return SqliteHelper.Query(conn, r => new Terminal { Id = r["ID"].ToString(), Store = new Store { Id = r["STOREID"].ToString(), Description = r["NAME"].ToString() } },
+                    "SELECT MIN(T.ID) AS ID, T.STOREID, S.NAME FROM TERMINAL T JOIN STORE S ON S.ID=T.STOREID WHERE T.ISDELETED=0 AND S.ISDELETED=0 GROUP BY T.STOREID, S.NAME ORDER BY T.STOREID");
         }
 
         /// <summary>

@@ -1,6 +1,6 @@
 // Stand-in for the Android host: Android.App.Dialog, AlertDialog (with its Builder) and ProgressDialog. A shown
-// dialog sits over the screen until it is dismissed; the host answers it by button (Device.AnswerDialog) or
-// cancels it with Back.
+// dialog sits over the screen until it is dismissed; the host answers it by button or list item
+// (Device.AnswerDialog) or cancels it with Back.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -102,6 +102,10 @@ namespace Android.App
 
         internal string MessageText { get; private set; }
 
+        internal readonly List<string> Items = new List<string>();
+
+        internal EventHandler<DialogClickEventArgs> ItemClick { get; set; }
+
         public void SetMessage(string message)
         {
             MessageText = message;
@@ -124,6 +128,15 @@ namespace Android.App
         {
             var button = Buttons[which];
             button.Item2?.Invoke(this, new DialogClickEventArgs((int)which));
+            Dismiss();
+        }
+
+        /// <summary>
+        /// A list item chosen: its handler runs with the item's index, then the dialog is dismissed.
+        /// </summary>
+        internal void ClickItem(int which)
+        {
+            ItemClick?.Invoke(this, new DialogClickEventArgs(which));
             Dismiss();
         }
 
@@ -190,6 +203,13 @@ namespace Android.App
             public Builder SetNeutralButton(int textId, EventHandler<DialogClickEventArgs> handler)
             {
                 dialog.SetButton((int)DialogButtonType.Neutral, Context.GetString(textId), handler);
+                return this;
+            }
+
+            public Builder SetItems(string[] items, EventHandler<DialogClickEventArgs> handler)
+            {
+                dialog.Items.AddRange(items);
+                dialog.ItemClick = handler;
                 return this;
             }
 

@@ -310,15 +310,22 @@ namespace Android.StandIn
         }
 
         /// <summary>
-        /// Presses a button of the open dialog: "positive", "negative", "neutral" or the button's text.
+        /// Presses a button of the open dialog: "positive", "negative", "neutral" or the button's text; or
+        /// chooses the item of its list with this text.
         /// </summary>
         public static void AnswerDialog(string button)
         {
             Run(() =>
             {
                 var dialog = TopDialog() as AlertDialog;
-                if (dialog == null || dialog.Buttons.Count == 0)
+                if (dialog == null || dialog.Buttons.Count + dialog.Items.Count == 0)
                     throw new InvalidOperationException("No dialog with buttons is open");
+                int item = dialog.Items.FindIndex(i => string.Equals(i, button, StringComparison.OrdinalIgnoreCase));
+                if (item >= 0)
+                {
+                    dialog.ClickItem(item);
+                    return;
+                }
                 var match = dialog.Buttons.FirstOrDefault(b => string.Equals(b.Key.ToString(), button, StringComparison.OrdinalIgnoreCase)
                     || string.Equals(b.Value.Item1, button, StringComparison.OrdinalIgnoreCase));
                 if (match.Value == null)
@@ -356,6 +363,8 @@ namespace Android.StandIn
                     var alert = dialog as AlertDialog;
                     s.AppendLine("   +-- " + (dialog is ProgressDialog ? "progress: " : "dialog: ") + string.Join(" - ", new[] { dialog.TitleText, alert == null ? null : alert.MessageText }.Where(t => !string.IsNullOrEmpty(t))));
                     DescribeViews(s, dialog.ContentView, "   |   ");
+                    foreach (var item in alert == null ? new List<string>() : alert.Items)
+                        s.AppendLine("   |   * " + item);
                     if (alert != null && alert.Buttons.Count > 0)
                         s.AppendLine("   |   " + string.Join(" ", alert.Buttons.Values.Select(b => "[" + b.Item1 + "]")));
                 }

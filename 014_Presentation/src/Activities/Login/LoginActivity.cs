@@ -1,6 +1,8 @@
+using System.Linq;
 using Android.App;
 using Android.Content;
 using Android.OS;
+using Android.Preferences;
 using Android.Support.V7.App;
 using Android.Views;
 using Android.Widget;
@@ -20,7 +22,8 @@ namespace Presentation.Activities.Login
     /// The app's start. It points the local store and the back office at the places the
     /// preferences name ("DatabasePath", "ServiceUrl"), and logs the staff in on this device's
     /// terminal ("TerminalId") with an id and password checked against the local store. The home
-    /// screen then opens; when it returns DoLogin (switch store), the same staff logs in again.
+    /// screen then opens; when it returns DoLogin (switch store), the user chooses the store and
+    /// the same staff logs in again on that store's terminal.
     /// </summary>
     [Activity(MainLauncher = true, Label = "@string/app_name")]
     public class LoginActivity : AppCompatActivity, View.IOnClickListener
@@ -87,7 +90,24 @@ namespace Presentation.Activities.Login
             base.OnActivityResult(requestCode, resultCode, data);
 
             if (requestCode == HomeRequest && resultCode == Result.Ok && data != null && data.GetBooleanExtra("DoLogin", false))
-                Login(data.GetStringExtra("StaffId"), data.GetStringExtra("Password"));
+                ChooseStore(data.GetStringExtra("StaffId"), data.GetStringExtra("Password"));
+        }
+
+        /// <summary>
+        /// Lists the stores that have a terminal in the local store; the chosen store's terminal
+        /// becomes this device's terminal ("TerminalId") and the staff logs in on it.
+        /// </summary>
+        private void ChooseStore(string staffId, string password)
+        {
+            var terminals = new TerminalRepository().GetStoreTerminals();
+            new Android.App.AlertDialog.Builder(this)
+                .SetTitle(Resource.String.ChooseStore)
+                .SetItems(terminals.Select(t => t.Store.Id + " " + t.Store.Description).ToArray(), (s, e) =>
+                {
+                    PreferenceManager.GetDefaultSharedPreferences(this).Edit().PutString("TerminalId", terminals[e.Which].Id).Commit();
+                    Login(staffId, password);
+                })
+                .Show();
         }
     }
 }
