@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using Mono.Data.Sqlite;
 using MelriVik.Mobile.POS.Core.Infrastructure.Data.SQLite.DB;
 using MelriVik.Mobile.POS.Core.Infrastructure.Data.SQLite.Transactions;
@@ -10,11 +11,12 @@ using MelriVik.Omni.Domain.DataModel.Pos.Transactions;
 namespace PosApp
 {
     /// <summary>
-    /// Fills a local database with what replication would have brought: stores S1 and S2 with
-    /// terminals T1 and T2, staff 101 (password 1234), the back-office stand-in's items with
-    /// barcodes and prices, the tax setup, two hints of staff 101, store S1's PLU menu (Coffee and
-    /// Bagel on page 1, Mug on page 2), and one sale in the journal
-    /// (receipt R0001). With openSale, an unfinished sale is kept too.
+    /// Starts a new local database and fills it with what replication would have brought: stores
+    /// S1 and S2 with terminals T1 and T2, staff 101 (password 1234), the back-office stand-in's
+    /// items with barcodes and prices, the tax setup, two hints of staff 101, store S1's PLU menu
+    /// (Coffee and Bagel on page 1, Mug on page 2), one sale in the journal (receipt R0001) and
+    /// one offline sale not yet posted (receipt R0002, its receipt to be e-mailed). With openSale, an
+    /// unfinished sale is kept too.
     /// </summary>
     public static class LocalSeed
     {
@@ -23,6 +25,7 @@ namespace PosApp
 
         public static void Run(string databasePath, bool openSale)
         {
+            File.Delete(databasePath);
             SqliteHelper.DatabasePath = databasePath;
             var conn = SqliteHelper.DatabaseConnection();
             using (var command = new SqliteCommand(@"
@@ -51,6 +54,7 @@ INSERT OR REPLACE INTO PLU VALUES ('S1',1,0,'1001','Coffee','',0), ('S1',1,1,'10
             var sale = Sale(repository, "R0001");
             sale.Posted = true;
             repository.SaveTransactionToJournal(sale);
+            repository.PostOffLineTransaction(new OffLineTransaction(Sale(repository, "R0002"), false, false) { Email = "customer@example.com" });
             if (openSale)
                 repository.SaveUnfinishedTransaction(Sale(repository, ""));
         }

@@ -21,7 +21,8 @@ namespace PosApp
   menu <item>           choose a menu item by id name or title, e.g. menu action_switchStore
   swipe <pager> [back]  turn a pager to its next (or previous) page, e.g. swipe viewPagerPluMenu
   back | up             the Back key | the action bar's Up button
-  answer <button>       answer the open dialog: yes, no, ok, cancel, positive, negative
+  answer <button>       answer the open dialog: yes, no, ok, cancel, positive, negative,
+                        or the text of a listed choice, e.g. answer S2 Harbour
   online | offline      turn the device's network on or off
   screen | help | quit";
 
@@ -85,7 +86,7 @@ namespace PosApp
                         case "menu": done = Device.ChooseMenuItem(line.Trim().Substring(5).Trim()); break;
                         case "back": Device.Back(); break;
                         case "up": Device.Up(); break;
-                        case "answer": Device.AnswerDialog(words[1]); break;
+                        case "answer": Device.AnswerDialog(line.Trim().Substring(7).Trim()); break;
                         case "online": Device.SetConnected(true); break;
                         case "offline": Device.SetConnected(false); break;
                         case "screen": break;
@@ -96,7 +97,7 @@ namespace PosApp
                     if (!done)
                         Console.WriteLine("(nothing happens)");
                 }
-                catch (Exception e) when (e is InvalidOperationException || e is IndexOutOfRangeException)
+                catch (Exception e) when (e is InvalidOperationException || e is IndexOutOfRangeException || e is ArgumentOutOfRangeException)
                 {
                     Console.WriteLine("(" + e.Message + ")");
                 }

@@ -130,6 +130,11 @@ namespace OmniService
 
         public List<JToken> Replicated { get; } = new List<JToken>();
 
+        /// <summary>
+        /// Where each request is reported, one line each: the operation and the ids it names.
+        /// </summary>
+        public TextWriter Log { get; set; }
+
         public OmniServer Start()
         {
             listener.Start();
@@ -182,6 +187,7 @@ namespace OmniService
                 var body = string.IsNullOrWhiteSpace(text) ? new JObject() : JObject.Parse(text);
                 lock (Requests)
                     Requests.Add(new KeyValuePair<string, JObject>(operation, body));
+                Log?.WriteLine(operation + " " + Names(body));
 
                 if (!operations.TryGetValue(operation, out var handler))
                     throw new ServiceError(404, "Unknown operation " + operation);
@@ -204,6 +210,21 @@ namespace OmniService
             context.Response.ContentLength64 = bytes.Length;
             context.Response.OutputStream.Write(bytes, 0, bytes.Length);
             context.Response.Close();
+        }
+
+        /// <summary>
+        /// The store, terminal and id a request names: a sale's own, else the values named ...Id,
+        /// ...No or SearchKey in the request or in the object it carries.
+        /// </summary>
+        private static string Names(JObject body)
+        {
+            var sale = body["RetailTransaction"] as JObject;
+            var names = sale != null
+                ? new[] { "StoreId " + sale.SelectToken("Terminal.Store.Id"), "TerminalId " + sale.SelectToken("Terminal.Id"), "Id " + sale["Id"] }
+                : body.Properties().SelectMany(p => p.Value is JObject o ? o.Properties() : new[] { p })
+                    .Where(p => p.Value is JValue && (p.Name.EndsWith("Id", StringComparison.OrdinalIgnoreCase) || p.Name.EndsWith("No") || p.Name == "SearchKey"))
+                    .Select(p => p.Name + " " + p.Value);
+            return string.Join(", ", names);
         }
 
         private T Get<T>(JObject body, string name)

@@ -154,15 +154,14 @@ namespace Presentation.Tests
         public void OfflineSales_AreListed_AndPostedWithTheirReceiptEmail()
         {
             LogIn(PrinterTypes.None);
-            new TransactionRepository().PostOffLineTransaction(new OffLineTransaction(Sale("R0002"), false, false) { Email = "anna@example.com" });
             Device.Tap("buttonShifts");
             Device.Tap("buttonOfflineTransactions");
-            Assert.Contains("R0002   7.00", Device.Describe());
+            Assert.Contains("R0002   19.40", Device.Describe());
 
             Device.ChooseMenuItem("action_postOfflineTransactions");
-            Until(() => Device.Describe().Contains("R0002   7.00   posted"));
+            Until(() => Device.Describe().Contains("R0002   19.40   posted"));
             Assert.True(server.Posted.Single().OfflinePosted);
-            Assert.Equal("anna@example.com", server.Emails.Single().Key);
+            Assert.Equal("customer@example.com", server.Emails.Single().Key);
         }
 
         [Fact]
