@@ -12,7 +12,7 @@ namespace Infrastructure.Devices.Printer.Bixolon
 {
     /// <summary>
     /// Bixolon printer over Bluetooth. The SDK reports results as Handler messages, so the class is
-    /// its own Handler callback and completes a shared TaskCompletionSource from HandleMessage.
+    /// its own Handler callback and completes the pending TaskCompletionSource from HandleMessage.
     /// </summary>
     public class Printer : Java.Lang.Object, IPrinter, Handler.ICallback
     {
@@ -29,6 +29,7 @@ namespace Infrastructure.Devices.Printer.Bixolon
         private BixolonPrinter bixolonPrinter;
         private BluetoothDevice device;
         private TaskCompletionSource<bool> tcs;
+        private TaskCompletionSource<bool> statusTcs;
 
         public Printer()
         {
@@ -56,15 +57,16 @@ namespace Infrastructure.Devices.Printer.Bixolon
 
         public async Task<bool> IsConnected()
         {
-            // One shared completion source: starting a status check replaces any pending Connect
-            // wait, and a late message completes whichever call started last.
-            tcs = new TaskCompletionSource<bool>();
+            // Status checks use their own completion source, so a pending Connect wait is kept;
+            // a late status message completes whichever check started last.
+            var status = new TaskCompletionSource<bool>();
+            statusTcs = status;
             bixolonPrinter.GetStatus();
             try
             {
                 // A printer that never reports normal status within 3000 ms counts as not
                 // connected; the timeout exception is swallowed and false returned.
-                return await tcs.Task.TimeoutAfter(3000);
+                return await status.Task.TimeoutAfter(3000);
             }
             catch (Exception ex)
             {
@@ -105,11 +107,11 @@ namespace Infrastructure.Devices.Printer.Bixolon
                     switch (message.Arg1)
                     {
                         case StateConnected:
-                            tcs.TrySetResult(true);
+                            tcs?.TrySetResult(true);
                             break;
 
                         case StateNone:
-                            tcs.TrySetResult(false);
+                            tcs?.TrySetResult(false);
                             break;
                     }
 
@@ -118,7 +120,7 @@ namespace Infrastructure.Devices.Printer.Bixolon
                 case MessageStatus:
                     if (message.Arg1 == StatusNormal)
                     {
-                        tcs.TrySetResult(true);
+                        statusTcs?.TrySetResult(true);
                     }
                     break;
             }
