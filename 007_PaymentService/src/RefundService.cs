@@ -61,8 +61,9 @@ namespace PaymentService
             {
                 // Tax share of the taxable gross, excluding income/expense lines; e.g. tax 20 on
                 // gross 120 with income/expense 0 gives 0.1666. A gross equal to the
-                // income/expense amount makes this divide by zero.
-                decimal taxPercentage = retailTransaction.TaxAmount.Value / (retailTransaction.GrossAmount.Value - retailTransaction.IncomeExpenseAmount.Value);
+                // income/expense amount gives a share of 0.
+                decimal taxableGross = retailTransaction.GrossAmount.Value - retailTransaction.IncomeExpenseAmount.Value;
+                decimal taxPercentage = taxableGross != 0 ? retailTransaction.TaxAmount.Value / taxableGross : 0;
                 // Any part of the refund above the outstanding balance is reported to the terminal
                 // as cashback, and tax is applied only to the balance portion.
                 if (amount > Math.Abs(retailTransaction.BalanceAmount.Value))

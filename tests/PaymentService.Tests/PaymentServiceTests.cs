@@ -122,6 +122,19 @@ INSERT INTO TAXSETUP VALUES ('DOM','STD',24,0);", conn))
         }
 
         [Fact]
+        public async Task SaleOfOnlyAnIncomeExpenseLineCanBePaidAndRefunded()
+        {
+            settings.SetPaymentServiceProvider(ExternalAccessoryType.None);
+            sale.SaleLines.Single().Voided = true;
+            new TransactionService(repository).AddIncomeExpenseToRetailTransaction(sale, "1", 50, "E1");
+
+            await Purchases.PurchaseAsync(sale, card, 50);
+            await new RefundService(new TransactionService(repository), controller, settings, sale.Terminal).RefundAsync(sale, card, 50);
+
+            Assert.Equal(new[] { 50m, -50m }, sale.TenderLines.Select(x => x.Payment.Amount.Value));
+        }
+
+        [Fact]
         public async Task MockRefundLineCanBeVoidedForItsAmount()
         {
             settings.SetPaymentServiceProvider(ExternalAccessoryType.Mock);
