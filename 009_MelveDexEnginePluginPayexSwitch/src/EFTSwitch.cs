@@ -787,7 +787,7 @@ namespace MelveDex.Engine.Plugin.Payex.Switch
 					// For example, status "3" with trx_status_merchant "AVVIST" gives EftMessage
 					// "(3) AVVIST". If the receipt key is missing, only the "(3) " prefix remains.
 					response.EftMessage = string.Format("({0}) ", this.GetDictionaryValue(jsonResponse.data, "transaction_status"));
-					response.EftMessage += this.GetDictionaryValue(jsonResponse.receipt, "trx_status_merchant");
+					response.EftMessage += jsonResponse.receipt != null ? this.GetDictionaryValue(jsonResponse.receipt, "trx_status_merchant") : string.Empty;
 					response.EFTTransactionId = this.GetDictionaryValue(jsonResponse.data, "retrieval_reference_number");
 					response.VerificationMethod = this.GetVerificationMethod(this.GetDictionaryValue(jsonResponse.data, "id_method"));
 					response.TenderType = this.GetTenderType(this.GetDictionaryValue(jsonResponse.data, "account_option"));
@@ -802,8 +802,11 @@ namespace MelveDex.Engine.Plugin.Payex.Switch
 						response.ResultCode = ResultCode.Ok;
 					}
 					response.AmountBreakdown = this.CreateAmountBreakdown(terminalCurrency, jsonResponse);
-					response.CustomerReceipt = this.CreateReceipt(Receipt.ReceiptType.Customer, jsonResponse.receipt);
-					response.MerchantReceipt = this.CreateReceipt(Receipt.ReceiptType.Merchant, jsonResponse.receipt);
+					if (jsonResponse.receipt != null)
+					{
+						response.CustomerReceipt = this.CreateReceipt(Receipt.ReceiptType.Customer, jsonResponse.receipt);
+						response.MerchantReceipt = this.CreateReceipt(Receipt.ReceiptType.Merchant, jsonResponse.receipt);
+					}
 
 					return;
 				}
@@ -851,6 +854,7 @@ namespace MelveDex.Engine.Plugin.Payex.Switch
 				decimal amount;
 				decimal.TryParse(rawAmount, out amount);
 				amountBreakdown.CashbackAmount = amount / 100;
+				amountBreakdown.TotalAmount += amountBreakdown.CashbackAmount;
 			}
 
 			if (jsonResponse.data.TryGetValue("amount_surcharge", out rawAmount))
@@ -1020,6 +1024,8 @@ namespace MelveDex.Engine.Plugin.Payex.Switch
 		/// </summary>
 		private string CreateStringWithTextAlignedToLeftAndRightEdge(string left, string right)
 		{
+			left = left ?? string.Empty;
+			right = right ?? string.Empty;
 			int leftLength = left.Length;
 			int rightLength = right.Length;
 

@@ -112,6 +112,11 @@ namespace MelveDex.Engine.Plugin.Payex.Switch.Tests
             VoidResponse voided = await eft.VoidAsync(new VoidRequest { EFTTransactionId = refund.EFTTransactionId, AmountBreakdown = Nok(20) });
             Assert.Equal((AuthorizationStatus.Approved, TransactionType.Void, 20m), (voided.AuthorizationStatus, voided.TransactionType, voided.AmountBreakdown.TotalAmount));
             Assert.Equal(voided.EFTTransactionId, (await eft.GetTransactionAsync()).EFTTransactionId);
+
+            PaymentResponse withCashback = await eft.PurchaseAsync(new PaymentRequest { AmountBreakdown = new AmountBreakdown { TotalAmount = 50, CashbackAmount = 20, CurrencyCode = CurrencyCode.NOK } });
+            Assert.Equal((50m, 20m), (withCashback.AmountBreakdown.TotalAmount, withCashback.AmountBreakdown.CashbackAmount));
+            VoidResponse cashbackVoided = await eft.VoidAsync(new VoidRequest { EFTTransactionId = withCashback.EFTTransactionId, AmountBreakdown = Nok(50) });
+            Assert.Equal((AuthorizationStatus.Approved, 50m), (cashbackVoided.AuthorizationStatus, cashbackVoided.AmountBreakdown.TotalAmount));
         }
 
         [Fact]
