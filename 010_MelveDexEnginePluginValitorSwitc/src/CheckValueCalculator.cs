@@ -47,9 +47,9 @@ namespace MelveDex.Engine.Plugin.Valitor.Switch
             {
                 amnt = "00";
             }
-            // The random value is padded to five digits here, while calculation appends it
-            // unpadded.
-            var ival = long.Parse(string.Format("{0}{1}{2}", type, amnt, random.ToString().PadLeft(5, '0'))) % InitMOD;
+            // The random value is padded to three digits here, matching the three digits that
+            // calculation appends.
+            var ival = long.Parse(string.Format("{0}{1}{2}", type, amnt, random.ToString().PadLeft(3, '0'))) % InitMOD;
             var calcInt = int.Parse(string.Format("{0}{1}", ival, TerminalCode)) % CheckMOD;
             var isValid = calcInt.Equals(checkValue);
             return isValid;
