@@ -65,6 +65,7 @@ namespace MelveDex.Engine.Plugin.Ixdara.Nordic
             }
             // Receipt(s)
             var receipts = result.Receipts;
+            plainTextReceipt = null;
             foreach (var receipt in receipts)
             {
                 var docType = receipt.DocumentType;
@@ -73,9 +74,11 @@ namespace MelveDex.Engine.Plugin.Ixdara.Nordic
                 if (content.Format == ReceiptFormatType.Text)
                 {
                     var text = content.Text;
-                    plainTextReceipt = text.PlainText;
+                    plainTextReceipt = plainTextReceipt == null
+                        ? text.PlainText
+                        : plainTextReceipt + Environment.NewLine + text.PlainText;
 
-                    Switch.Logger.Log(LoggingLevel.Debug, "ReceiptText: " + plainTextReceipt);
+                    Switch.Logger.Log(LoggingLevel.Debug, "ReceiptText: " + text.PlainText);
                 }
             }
 
