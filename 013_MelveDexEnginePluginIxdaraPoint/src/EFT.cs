@@ -149,6 +149,8 @@ namespace MelveDex.Engine.Plugin.Ixdara.Point
 
                 response.TransactionType = TransactionType.Refund;
 
+                if (response.AmountBreakdown == null)
+                    response.AmountBreakdown = refundRequest.AmountBreakdown;
                 response.AmountBreakdown.CurrencyCode = refundRequest.AmountBreakdown.CurrencyCode;
 
                 return response;
@@ -204,6 +206,8 @@ namespace MelveDex.Engine.Plugin.Ixdara.Point
                 ProcessBaseResponse(ref responseAsBase, responseXml, voidRequest.TransactionId);
 
                 response.TransactionType = TransactionType.Void;
+                if (response.AmountBreakdown == null)
+                    response.AmountBreakdown = voidRequest.AmountBreakdown;
                 response.AmountBreakdown.CurrencyCode = voidRequest.AmountBreakdown.CurrencyCode;
 
                 return response;
