@@ -185,6 +185,13 @@ namespace Presentation.Tests
             Assert.True(Print(p => p.PrintTransactionReceipt(sale, true)));
             Assert.EndsWith("  Main street R0007\nCoffee (2)          7.00\nVAT 11%             0.69\n\n", Printed("VAT 11%"));
 
+            AppData.Printer = null;
+            Environment.SetEnvironmentVariable("ANDROID_BLUETOOTH_BONDED", "Headset=00:00:00:00:00:01");
+            var failed = Device.Call(() => new PrintModel(Device.CurrentActivity).PrintTransactionReceipt(sale, true));
+            Assert.Contains("Printing the receipt failed. Try again?", Device.Describe());
+            Device.AnswerDialog("No");
+            Assert.True(failed.Wait(10000));
+
             SelectPrinter(PrinterTypes.None);
             Assert.True(Print(p => p.PrintTransactionReceipt(sale, false)));
             Assert.StartsWith("Main street\nReceipt R0007", server.Printed.Single());

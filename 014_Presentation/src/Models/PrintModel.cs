@@ -272,7 +272,10 @@ namespace Presentation.Models
                     // back-office print buffer for this store, terminal and transaction number.
                     if (printOffline || !AppData.NetworkManagerGetCurrent(Context).IsConnected)
                     {
-                        await PrintOfflineReceipt(transaction);
+                        if (!await PrintOfflineReceipt(transaction))
+                        {
+                            throw new Exception();
+                        }
                     }
                     else
                     {
@@ -568,10 +571,9 @@ namespace Presentation.Models
                     receiptText.Add(printLine.LineText);
                 }
 
-                // The Print result is ignored here, so a printer failure in the offline path still
-                // returns true.
-                await Print(receiptText);
-                return true;
+                // The Print result is returned, so a printer failure in the offline path gives
+                // false.
+                return await Print(receiptText);
             }
             catch (Exception ex)
             {
