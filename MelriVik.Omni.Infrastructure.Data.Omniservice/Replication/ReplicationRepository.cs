@@ -429,10 +429,10 @@ namespace MelriVik.Omni.Infrastructure.Data.Omniservice.Pos.Replication
         /// the property name "trans", which the service binds by that exact name. The bool result
         /// comes straight from the service response.
         /// </summary>
-        public bool ReplicateTransaction(ReplicateTransaction list)
+        public bool ReplicateTransaction(ReplicateTransaction transaction)
         {
             var boname = "ReplicateTransaction";
-            var model = new { trans = list };
+            var model = new { trans = transaction };
 
             return PostData<bool>(model, boname);
         }

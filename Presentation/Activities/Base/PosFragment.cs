@@ -7,7 +7,7 @@ namespace Presentation.Activities.Base
 {
     /// <summary>
     /// Base of the app's fragments: on a tablet its view gets TabletBackgroundColor, and
-    /// NetworkChangedAsync is called, once its view exists, whenever the network comes or goes.
+    /// NetworkChanged is called, once its view exists, whenever the network comes or goes.
     /// </summary>
     public class PosFragment : Fragment
     {
@@ -23,13 +23,13 @@ namespace Presentation.Activities.Base
                 view.SetBackgroundColor(TabletBackgroundColor);
         }
 
-        protected virtual void NetworkChangedAsync(bool isConnected)
+        protected virtual void NetworkChanged(bool isConnected)
         {
         }
 
         internal void OnNetworkChanged(bool isConnected)
         {
-            NetworkChangedAsync(isConnected);
+            NetworkChanged(isConnected);
         }
     }
 }

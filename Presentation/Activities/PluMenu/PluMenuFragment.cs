@@ -67,10 +67,10 @@ namespace Presentation.Activities.PluMenu
         /// </summary>
         private async void LoadPluMenu()
         {
-            List<PLUMenuRetailItem> item = await itemModel.GetPluMenuRetailItems();
-            if (item != null)
+            List<PLUMenuRetailItem> items = await itemModel.GetPluMenuRetailItems();
+            if (items != null)
             {
-                pager.Adapter = new PluMenuPagerAdapter(ChildFragmentManager, item);
+                pager.Adapter = new PluMenuPagerAdapter(ChildFragmentManager, items);
                 viewPagerIndicator.SetViewPager(pager);
             }
         }

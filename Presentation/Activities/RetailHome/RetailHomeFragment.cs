@@ -108,24 +108,24 @@ namespace Presentation.Activities.RetailHome
                     StartPos();
                     break;
                 case Resource.Id.buttonScanLookup:
-                    Intent ii = new Intent();
-                    ii.SetClass(Activity, typeof (RetailScanLookupActivity));
-                    StartActivity(ii);
+                    Intent scanLookupIntent = new Intent();
+                    scanLookupIntent.SetClass(Activity, typeof (RetailScanLookupActivity));
+                    StartActivity(scanLookupIntent);
                     break;
                 case Resource.Id.buttonTransRecall:
-                    Intent i = new Intent();
-                    i.SetClass(Activity, typeof(SuspendedTransactionsActivity));
-                    StartActivity(i);
+                    Intent suspendedTransactionsIntent = new Intent();
+                    suspendedTransactionsIntent.SetClass(Activity, typeof(SuspendedTransactionsActivity));
+                    StartActivity(suspendedTransactionsIntent);
                     break;
                 case Resource.Id.buttonShifts:
-                    Intent iii = new Intent();
-                    iii.SetClass(Activity, typeof(RetailHomeFunctionsActivity));
-                    StartActivity(iii);
+                    Intent storeFunctionsIntent = new Intent();
+                    storeFunctionsIntent.SetClass(Activity, typeof(RetailHomeFunctionsActivity));
+                    StartActivity(storeFunctionsIntent);
                     break;
                 case Resource.Id.buttonTransHistory:
-                    Intent ival = new Intent();
-                    ival.SetClass(Activity, typeof(JournalActivity));
-                    StartActivity(ival);
+                    Intent journalIntent = new Intent();
+                    journalIntent.SetClass(Activity, typeof(JournalActivity));
+                    StartActivity(journalIntent);
                     break;
             }
         }
@@ -145,9 +145,9 @@ namespace Presentation.Activities.RetailHome
         /// Recall of suspended sales is only possible while connected; the other home buttons stay
         /// enabled offline.
         /// </summary>
-        protected override void NetworkChangedAsync(bool isConnected)
+        protected override void NetworkChanged(bool isConnected)
         {
-            base.NetworkChangedAsync(isConnected);
+            base.NetworkChanged(isConnected);
 
             if (isConnected)
                 recallButton.Enabled = true;

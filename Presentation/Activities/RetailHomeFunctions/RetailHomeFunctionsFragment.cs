@@ -88,9 +88,9 @@ namespace Presentation.Activities.RetailHomeFunctions
         /// Offline, only offline sales stay usable; reports, declarations and float entries need
         /// the server.
         /// </summary>
-        protected override void NetworkChangedAsync(bool isConnected)
+        protected override void NetworkChanged(bool isConnected)
         {
-            base.NetworkChangedAsync(isConnected);
+            base.NetworkChanged(isConnected);
 
             if (isConnected)
             {
@@ -166,7 +166,7 @@ namespace Presentation.Activities.RetailHomeFunctions
         private async void TenderDeclaration()
         {
             transactionModel = new TransactionModel(Activity, null);
-            TenderTypeName tenderline = TenderTypeName.Cash;
+            TenderTypeName tenderType = TenderTypeName.Cash;
 
             EditTextDialog dialog = new EditTextDialog(Activity);
 
@@ -191,7 +191,7 @@ namespace Presentation.Activities.RetailHomeFunctions
                 // Parsing uses the device culture, so "12,50" reads as 12.5 only where the comma
                 // is the decimal separator.
                 if (decimal.TryParse(dialog.EditText.Text, out decimal tendered))
-                    transactionModel.ShiftChange(AppData.TerminalGetCurrent(Activity).Store.Id, AppData.TerminalGetCurrent(Activity).Id, AppData.TerminalGetCurrent(Activity).Staff.Id, tendered, false, tenderline);
+                    transactionModel.ShiftChange(AppData.TerminalGetCurrent(Activity).Store.Id, AppData.TerminalGetCurrent(Activity).Id, AppData.TerminalGetCurrent(Activity).Staff.Id, tendered, false, tenderType);
                 else
                 {
                     var ee = new AsyncDialog(Activity);
@@ -209,7 +209,7 @@ namespace Presentation.Activities.RetailHomeFunctions
         private async void FlotEntry()
         {
             transactionModel = new TransactionModel(Activity, null);
-            TenderTypeName tenderline = TenderTypeName.Cash;
+            TenderTypeName tenderType = TenderTypeName.Cash;
 
             EditTextDialog dialog = new EditTextDialog(Activity);
 
@@ -230,7 +230,7 @@ namespace Presentation.Activities.RetailHomeFunctions
                 }
 
                 if (decimal.TryParse(dialog.EditText.Text, out decimal tendered))
-                    transactionModel.ShiftChange(AppData.TerminalGetCurrent(Activity).Store.Id, AppData.TerminalGetCurrent(Activity).Id, AppData.TerminalGetCurrent(Activity).Staff.Id, tendered, true, tenderline);
+                    transactionModel.ShiftChange(AppData.TerminalGetCurrent(Activity).Store.Id, AppData.TerminalGetCurrent(Activity).Id, AppData.TerminalGetCurrent(Activity).Staff.Id, tendered, true, tenderType);
                 else
                 {
                     var ee = new AsyncDialog(Activity);
