@@ -315,10 +315,10 @@ namespace MelriVik.Mobile.POS.Core.Infrastructure.Data.SQLite.Transactions
 
             var transactionProvider = new TransactionProvider();
             var conn = context == null ? new Connection() : ((global::Infrastructure.Data.SQLite.ServiceContext)context).Connection;
-            var transactionBase = transactionProvider.Get(conn, recursive, SavedTransactionType.Offline);
+            var transactions = transactionProvider.Get(conn, recursive, SavedTransactionType.Offline);
             var offlineTransactionProvider = new OfflineTransactionProvider();
 
-            foreach (var transaction in transactionBase)
+            foreach (var transaction in transactions)
             {
                 result.Add(offlineTransactionProvider.Get(conn, transaction));
             }
@@ -460,7 +460,7 @@ namespace MelriVik.Mobile.POS.Core.Infrastructure.Data.SQLite.Transactions
                 // Income and expense lines keep their own currency, which may differ from the
                 // store currency.
                 c.Amount.Currency = curRepos.GetCurrency(c.Amount.Currency.Id);
-            };
+            }
 
             foreach (var c in transaction.TenderLines)
             {

@@ -54,7 +54,7 @@ namespace Presentation.Models
         {
             if (AppData.Printer == null)
             {
-                int selectedPrinter = PreferenceUtils.GetInt(Context, "SelectedPrinter", 0);
+                int selectedPrinter = PreferenceUtils.GetInt(Context, "SelectedPrinter", (int)PrinterTypes.None);
 
                 if (selectedPrinter == (int)PrinterTypes.Bixolon)
                 {
@@ -279,11 +279,11 @@ namespace Presentation.Models
                     }
                     else
                     {
-                        List<string> offlineTextList = await transactionService.PrintBufferAsync(remoteTransactionRepository,
+                        List<string> printBufferLines = await transactionService.PrintBufferAsync(remoteTransactionRepository,
                                                                                               transaction.Terminal.Store.Id,
                                                                                               transaction.Terminal.Id,
                                                                                               transaction.TransactionNumber);
-                        if (!await Print(offlineTextList))
+                        if (!await Print(printBufferLines))
                         {
                             throw new Exception();
                         }
@@ -331,7 +331,7 @@ namespace Presentation.Models
         /// </summary>
         private bool IsMobilePrinter()
         {
-            int selectedPrinter = PreferenceUtils.GetInt(Context, "SelectedPrinter", 0);
+            int selectedPrinter = PreferenceUtils.GetInt(Context, "SelectedPrinter", (int)PrinterTypes.None);
             if (selectedPrinter == (int)PrinterTypes.None)
             {
                 return false;
@@ -358,7 +358,7 @@ namespace Presentation.Models
             string text = string.Empty;
             foreach (var t in textList)
             {
-                text += t.TrimEnd(Array.Empty<char>()) + Environment.NewLine;
+                text += t.TrimEnd() + Environment.NewLine;
             }
 
             return await Print(text);
@@ -386,7 +386,7 @@ namespace Presentation.Models
 
                 // The cloud printer setting never reaches the device code: the text is shown in a
                 // dialog and counted as printed once it is closed.
-                if (PreferenceUtils.GetInt(Context, "SelectedPrinter", 0) == (int)PrinterTypes.CloudPrinter)
+                if (PreferenceUtils.GetInt(Context, "SelectedPrinter", (int)PrinterTypes.None) == (int)PrinterTypes.CloudPrinter)
                 {
                     var dialog = new AsyncDialog(Context);
                     dialog.SetMessage(text).SetPositiveButton(Resource.String.ok);
