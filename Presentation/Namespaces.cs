@@ -1,4 +1,4 @@
-// Namespaces that 014 imports but that hold no type it uses; an empty namespace only exists
+// Namespaces that this project imports but that hold no type it uses; an empty namespace only exists
 // for a using directive within the same compilation.
 namespace MelriVik.Omni.Domain.DataModel.Base.Utils
 {

@@ -45,7 +45,7 @@ namespace Presentation.Activities.RetailHome
 
             HasOptionsMenu = true;
             View v = ViewUtils.Inflate(inflater, Resource.Layout.FragmentRetailHome, null, true);
-            View shiftsButton = (View) v.FindViewById<ColoredButton>(Resource.Id.buttonShifts);
+            View shiftsButton = v.FindViewById<ColoredButton>(Resource.Id.buttonShifts);
             recallButton = v.FindViewById<ColoredButton>(Resource.Id.buttonTransRecall);
             v.FindViewById<ColoredButton>(Resource.Id.buttonPos).SetOnClickListener(this);
             v.FindViewById<ColoredButton>(Resource.Id.buttonScanLookup).SetOnClickListener(this);
