@@ -559,7 +559,7 @@ namespace MelveDex.Engine.Plugin.Ixdara.Point
             else
             {
                 var resultCodeValue = responseXml?.Element("RESPONSE")?.Element("RESULT_CODE")?.Value;
-                Logger.Log(LoggingLevel.Error, $"Ping device error: Result code needs to be {"-1"} but was {resultCodeValue}");
+                Logger.Log(LoggingLevel.Error, $"Ping device error: Result code needs to be -1 but was {resultCodeValue}");
                 return ConnectionStatus.Disconnected;
             }
         }

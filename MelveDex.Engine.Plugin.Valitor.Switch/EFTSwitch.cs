@@ -395,7 +395,7 @@ namespace MelveDex.Engine.Plugin.Valitor.Switch
             // tested first, so a negative amount never reaches this check.
             if (amount >= 21474836)
             {
-                throw new ArgumentOutOfRangeException(paramName, amount, $"Amount has to be less than {21474836}");
+                throw new ArgumentOutOfRangeException(paramName, amount, "Amount has to be less than 21474836");
             }
             // Only whole amounts are accepted: 15.00m passes and 15.5m is rejected.
             if (decimal.Truncate(amount) != amount)

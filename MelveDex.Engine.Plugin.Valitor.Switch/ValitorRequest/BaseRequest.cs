@@ -46,15 +46,15 @@ namespace MelveDex.Engine.Plugin.Valitor.Switch.ValitorRequest
                 Rand = rand;
             }
 
-            return $"{"MsgType"}={MsgType}&" +
-                 $"{"Status"}={Status}&" +
-                 $"{"TransAmount"}={(TransAmount * 100).ToString("F0", CultureInfo.InvariantCulture)}&" +
-                 $"{"PosPrint"}={PosPrint}&" +
-                 $"{"CardType"}={CardType}&" +
-                 $"{"TransactionCurrency"}={((int)TransactionCurrency).ToString()}&" +
-                 $"{"Rand"}={Rand}&" +
-                 $"{"Check"}={Check}&" +
-                 $"{"Version"}={Version}&";
+            return $"MsgType={MsgType}&" +
+                 $"Status={Status}&" +
+                 $"TransAmount={(TransAmount * 100).ToString("F0", CultureInfo.InvariantCulture)}&" +
+                 $"PosPrint={PosPrint}&" +
+                 $"CardType={CardType}&" +
+                 $"TransactionCurrency={((int)TransactionCurrency).ToString()}&" +
+                 $"Rand={Rand}&" +
+                 $"Check={Check}&" +
+                 $"Version={Version}&";
         }
     }
 }

@@ -37,13 +37,13 @@ namespace MelveDex.Engine.Plugin.Valitor.Switch.ValitorRequest
                 Rand = rand;
             }
 
-            return $"{"MsgType"}={MsgType}&" +
-                    $"{"MsgCode"}={MsgCode}&" +
-                    $"{"PosPrint"}={PosPrint}&" +
-                    $"{"Rand"}={Rand}&" +
-                    $"{"Check"}={Check}&" +
-                    $"{"Status"}={Status}&" +
-                    $"{"Version"}={Version}&";
+            return $"MsgType={MsgType}&" +
+                    $"MsgCode={MsgCode}&" +
+                    $"PosPrint={PosPrint}&" +
+                    $"Rand={Rand}&" +
+                    $"Check={Check}&" +
+                    $"Status={Status}&" +
+                    $"Version={Version}&";
         }
     }
 }

@@ -29,10 +29,10 @@ namespace MelveDex.Engine.Plugin.Valitor.Switch.ValitorRequest
                 Rand = rand;
             }
 
-            return $"{"MsgType"}={MsgType}&" +
-                    $"{"MsgCode"}={MsgCode}&" +
-                    $"{"Rand"}={Rand}&" +
-                    $"{"Check"}={Check}&";
+            return $"MsgType={MsgType}&" +
+                    $"MsgCode={MsgCode}&" +
+                    $"Rand={Rand}&" +
+                    $"Check={Check}&";
         }
     }
 }

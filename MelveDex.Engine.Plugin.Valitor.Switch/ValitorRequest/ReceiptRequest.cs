@@ -41,13 +41,13 @@ namespace MelveDex.Engine.Plugin.Valitor.Switch.ValitorRequest
                 Rand = rand;
             }
 
-            return $"{"MsgType"}={MsgType}&" +
-                    $"{"MsgCode"}={MsgCode}&" +
-                    $"{"Rand"}={Rand}&" +
-                    $"{"Check"}={Check}&" +
-                    $"{"PosPrint"}={PosPrint}&" +
-                    $"{"Status"}={Status}&" +
-                    $"{"Version"}={Version}&";
+            return $"MsgType={MsgType}&" +
+                    $"MsgCode={MsgCode}&" +
+                    $"Rand={Rand}&" +
+                    $"Check={Check}&" +
+                    $"PosPrint={PosPrint}&" +
+                    $"Status={Status}&" +
+                    $"Version={Version}&";
         }
     }
 }

@@ -44,15 +44,15 @@ namespace MelveDex.Engine.Plugin.Valitor.Switch.ValitorRequest
                 Rand = rand;
             }
 
-            return $"{"MsgType"}={MsgType}&" +
-                    $"{"TransAmount"}={(TransAmount * 100).ToString("F0", CultureInfo.InvariantCulture)}&" +
-                    $"{"PosPrint"}={PosPrint}&" +
-                    $"{"CardNumberShort"}={CardNumberShort}&" +
-                    $"{"MsgID"}={MsgID}&" +
-                    $"{"CardType"}={CardType}&" +
-                    $"{"Rand"}={Rand}&" +
-                    $"{"Check"}={Check}&" +
-                    $"{"Version"}={Version}&";
+            return $"MsgType={MsgType}&" +
+                    $"TransAmount={(TransAmount * 100).ToString("F0", CultureInfo.InvariantCulture)}&" +
+                    $"PosPrint={PosPrint}&" +
+                    $"CardNumberShort={CardNumberShort}&" +
+                    $"MsgID={MsgID}&" +
+                    $"CardType={CardType}&" +
+                    $"Rand={Rand}&" +
+                    $"Check={Check}&" +
+                    $"Version={Version}&";
         }
     }
 }
