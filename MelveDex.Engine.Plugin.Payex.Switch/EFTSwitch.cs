@@ -292,7 +292,7 @@ namespace MelveDex.Engine.Plugin.Payex.Switch
 				this.cancelState = CancelState.Cancelled;
 				var rawRequest = new JsonRequest.BaseRequest
 					{
-						version = 1,
+						version = Constants.Version,
 						message_type = "cancel",
 					};
 				await this.eaManagement.Dal.SendInTransactionMessage(JsonConvert.SerializeObject(rawRequest));
@@ -516,7 +516,7 @@ namespace MelveDex.Engine.Plugin.Payex.Switch
 
 			var rawRequest = new TransactionRequest
 			{
-				version = 1,
+				version = Constants.Version,
 				message_type = "init_transaction",
 				data = new Dictionary<string, object>
 						{
@@ -576,7 +576,7 @@ namespace MelveDex.Engine.Plugin.Payex.Switch
 
 			var rawRequest = new TransactionRequest
 			{
-				version = 1,
+				version = Constants.Version,
 				message_type = "init_transaction",
 				data = new Dictionary<string, object>
 				{
@@ -593,7 +593,7 @@ namespace MelveDex.Engine.Plugin.Payex.Switch
 
 			var transactionRequest = new JsonRequest.BaseRequest
 			{
-				version = 1,
+				version = Constants.Version,
 				message_type = "get_last_transaction",
 			};
 
@@ -632,8 +632,8 @@ namespace MelveDex.Engine.Plugin.Payex.Switch
 					}
 				}
 
-				var cancelState = string.Empty;
-				if (res.data.TryGetValue("cancel_response", out cancelState))
+				var cancelResponse = string.Empty;
+				if (res.data.TryGetValue("cancel_response", out cancelResponse))
 				{
 					return false;
 				}
@@ -745,7 +745,7 @@ namespace MelveDex.Engine.Plugin.Payex.Switch
 			var transactionRequest = new JsonRequest.BaseRequest
 			{
 				message_type = "get_properties",
-				version = 1,
+				version = Constants.Version,
 			};
 
 			var rawRequest = JsonConvert.SerializeObject(transactionRequest);

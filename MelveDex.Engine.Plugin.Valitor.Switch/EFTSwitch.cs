@@ -863,7 +863,7 @@ namespace MelveDex.Engine.Plugin.Valitor.Switch
             var messageType = GetDictionaryValue(dictResponse, ValitorResponse.Keys.MsgType);
             var messageCode = GetDictionaryValue(dictResponse, ValitorResponse.Keys.MsgCode);
             var messageStatus = GetDictionaryValue(dictResponse, ValitorResponse.Keys.Approved);
-            if (messageType == ValitorResponse.MessageType.Management && messageCode == "700" && messageStatus == "1")
+            if (messageType == ValitorResponse.MessageType.Management && messageCode == MessageCode.ConfirmTransaction && messageStatus == "1")
             {
                 return true;
             }
