@@ -68,9 +68,8 @@ namespace Infrastructure.Devices.Printer.Bixolon
                 // connected; the timeout exception is swallowed and false returned.
                 return await status.Task.TimeoutAfter(3000);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                var err = ex.Message;
             }
             return false;
         }

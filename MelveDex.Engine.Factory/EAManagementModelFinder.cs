@@ -26,7 +26,7 @@ namespace MelveDex.Engine.Factory
 		public static IEAManagement EAManagementModel(ExternalAccessoryType type) {
 			switch (type) {
 				case ExternalAccessoryType.Mock:
-					// Fully qualified because all four plugins name their class EAManagement.
+					// Fully qualified because all the plugins name their class EAManagement.
 					return new Plugin.Mock.EAManagement();
 				case ExternalAccessoryType.Ixdara_Point:
 					return new Plugin.Ixdara.Point.EAManagement();

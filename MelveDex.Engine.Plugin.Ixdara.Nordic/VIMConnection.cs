@@ -142,7 +142,7 @@ namespace MelveDex.Engine.Plugin.Ixdara.Nordic
                 // (Optional) user defined data between backend systems
                 purchaseBuilder.EcrToGatewayData("DriverNumber:11,BookingNr:1243");
 
-                var transactionParameters = ((TransactionParameters.Builder)purchaseBuilder).Build();
+                var transactionParameters = purchaseBuilder.Build();
                 transactionResultListener.SetSemaphoreSlim(signal);
                 vimListener.VimApi.StartTransaction(transactionParameters, transactionResultListener);
                 await signal.WaitAsync();

@@ -47,8 +47,7 @@ namespace MelveDex.Engine.Plugin.Ixdara.Point
             try
             {
                 // check and correct incoming data
-                BaseRequest baseRequest = paymentRequest;
-                VerifyBaseRequestData(baseRequest);
+                VerifyBaseRequestData(paymentRequest);
             }
             catch (ArgumentException ae)
             {

@@ -191,7 +191,7 @@ namespace PaymentService
                 {
                     // A surcharge from the terminal is posted as an income/expense line on account
                     // "1", referenced to the EFT transaction id.
-                    AddIncomeExpenseToTransaction(transaction, transactionService, "1", (decimal)paymentResponse.AmountBreakdown.SurchargeAmount, paymentResponse.EFTTransactionId);
+                    AddIncomeExpenseToTransaction(transaction, transactionService, "1", paymentResponse.AmountBreakdown.SurchargeAmount, paymentResponse.EFTTransactionId);
                 }
                 if (transaction is RetailTransaction)
                 {
