@@ -35,7 +35,7 @@ namespace Presentation.Tests
     /// </summary>
     public class StoreFunctionsTests : IDisposable
     {
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "posapp-j2-" + Guid.NewGuid());
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "posapp-store-functions-" + Guid.NewGuid());
         private readonly OmniServer server = new OmniServer(0).Start();
 
         public void Dispose()
