@@ -75,7 +75,7 @@ namespace OmniService
             operations["SuspendedTransactionsByStoreId"] = body => Suspended.Values.Where(x => x.Transaction.Terminal?.Store?.Id == Text(body, "StoreId"))
                 .Select(x => new SuspendedTransaction { Id = x.Transaction.Id, Identifier = x.Identifier }).ToList();
             operations["TransactionGetSuspended"] = Recall;
-            operations["TransactionByReceiptNumber"] = body => Posted.Where(x => x.ReceiptNumber == Text(body, "SearchKey")).Select(Loy).FirstOrDefault();
+            operations["TransactionByReceiptNumber"] = body => Posted.Where(x => x.ReceiptNumber == Text(body, "SearchKey")).Select(ToLoyTransaction).FirstOrDefault();
             operations["TransactionSearch"] = Search;
             operations["PrintReceipt"] = body => Print(ReceiptLines(PostedSale(Get<PrinterRequest>(body, "PrinterRequest"))));
             operations["EodReport"] = body => Report(Get<EodReportRequest>(body, "EOD")).Select(x => new EodReportRepsonse { Text = x }).ToList();
@@ -304,7 +304,7 @@ namespace OmniService
             return Result(suspended.Transaction);
         }
 
-        private static LoyTransaction Loy(RetailTransaction sale)
+        private static LoyTransaction ToLoyTransaction(RetailTransaction sale)
         {
             return new LoyTransaction { Id = sale.Id, ReceiptNumber = sale.ReceiptNumber, Amount = sale.GrossAmount.Value };
         }
@@ -322,7 +322,7 @@ namespace OmniService
             return Posted.Where(x => (cardId == "" || (contact != null && x.LoyaltyContact?.Id == contact.Id))
                     && (accountId == "" || x.Customer?.Id == accountId)
                     && (x.Id.Contains(key) || x.ReceiptNumber.Contains(key)))
-                .Select(Loy).ToList();
+                .Select(ToLoyTransaction).ToList();
         }
 
         private RetailTransaction PostedSale(PrinterRequest request)
@@ -470,7 +470,7 @@ namespace OmniService
             IEnumerable records = operation == "ReplicateItems" ? seed.Items
                 : operation == "ReplicateTaxSetup" ? seed.TaxSetup
                 : operation == "ReplicateCustomer" ? seed.Customers
-                : (IEnumerable)new object[0];
+                : new object[0];
             return new { LastKey = Text(body, "LastKey"), MaxKey = Text(body, "MaxKey"), RecordsRemaining = 0, Records = records };
         }
 

@@ -184,7 +184,7 @@ namespace PayexSwitch
                 {
                     return null;
                 }
-                if (one[0] == (byte)'\n')
+                if (one[0] == '\n')
                 {
                     break;
                 }

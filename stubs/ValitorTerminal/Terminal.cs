@@ -257,7 +257,7 @@ namespace ValitorTerminal
         {
             var counted = this.transactions.Where(t => !t.Reversed).ToList();
             var lines = counted.GroupBy(t => t.Card.StartsWith("4", StringComparison.Ordinal) ? "VISA" : "MASTERCARD")
-                .Select(card => "" + card.Key + "/" + Totals(card.ToList())).ToList();
+                .Select(card => card.Key + "/" + Totals(card.ToList())).ToList();
             var net = counted.Sum(t => t.Refund ? -t.Amount : t.Amount);
             lines.Add("samtals/" + Totals(counted) + "/" + counted.Count + "/samtals/" + counted.Count + "/" + net);
             this.transactions.Clear();

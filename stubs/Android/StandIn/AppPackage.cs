@@ -129,14 +129,14 @@ namespace Android.StandIn
         public int ResolveId(string value)
         {
             if (value == null)
-                return -1;
+                return Android.Views.View.NoId;
             if (value.StartsWith("@+id/"))
                 return GetIdentifier("id", value.Substring(5));
             if (value.StartsWith("@id/"))
                 return GetIdentifier("id", value.Substring(4));
             if (value.StartsWith("@android:id/"))
-                return ids.TryGetValue("android:id/" + value.Substring(12), out int id) ? id : -1;
-            return -1;
+                return ids.TryGetValue("android:id/" + value.Substring(12), out int id) ? id : Android.Views.View.NoId;
+            return Android.Views.View.NoId;
         }
 
         /// <summary>
