@@ -67,7 +67,8 @@ namespace PaymentService
                 // Tax share of the taxable gross, excluding income/expense lines. Example: tax 20,
                 // gross 130, income/expense 10 gives 20/120, about 0.1667. A zero denominator
                 // gives a rate of zero.
-                decimal taxRate = (transactionR.GrossAmount.Value - transactionR.IncomeExpenseAmount.Value) == 0 ? 0m : transactionR.TaxAmount.Value / (transactionR.GrossAmount.Value - transactionR.IncomeExpenseAmount.Value);
+                decimal taxableGross = transactionR.GrossAmount.Value - transactionR.IncomeExpenseAmount.Value;
+                decimal taxRate = taxableGross == 0 ? 0m : transactionR.TaxAmount.Value / taxableGross;
                 // Paying more than the outstanding balance treats the excess as cashback, and tax
                 // is worked out on the balance only. Example: balance -50, amount 60 gives
                 // cashback 10 and tax 0.1667 × 50.
