@@ -2,10 +2,18 @@ namespace MelveDex.Engine.Plugin.Nordic.SytaRen.Tests
 {
     using Com.Pax.Dal.Entity;
     using Com.Pax.Neptunelite.Api;
-    using MelveDex.Engine.Domain.EFT;
     using MelveDex.Engine.Domain.ExternalAccessoryManagement;
     using MelveDex.Engine.Domain.Services;
     using MelveDex.Engine.Factory;
+    using MelriVik.Mobile.POS.Core.Infrastructure.Data.SQLite.DB;
+    using MelriVik.Mobile.POS.Core.Infrastructure.Data.SQLite.Log;
+    using MelriVik.Mobile.POS.Core.Infrastructure.Data.SQLite.Transactions;
+    using MelriVik.Omni.Domain.DataModel.Base.Setup;
+    using MelriVik.Omni.Domain.DataModel.Pos.Payments;
+    using MelriVik.Omni.Domain.DataModel.Pos.TenderTypes;
+    using MelriVik.Omni.Domain.DataModel.Pos.Transactions;
+    using MelriVik.Omni.Domain.Services.Pos.Transactions;
+    using PaymentService;
     using global::Plugin.Settings;
     using System;
     using System.Collections.Generic;
@@ -51,17 +59,38 @@ namespace MelveDex.Engine.Plugin.Nordic.SytaRen.Tests
             Assert.Throws<ArgumentException>(() => settings.UpdateValue(SettingType.PORT, 70000));
         }
 
+        /// <summary>
+        /// Keeps the error the purchase reports to the screen.
+        /// </summary>
+        private class ErrorController : IPurchaseController
+        {
+            public Exception Error;
+
+            public Task PrintReceipts(AuthorizationStatus authorizationStatus) => Task.CompletedTask;
+            public Task RecoverTransaction() => Task.CompletedTask;
+            public void Void(string eftTransactionId) { }
+            public Task HandleError(Exception exception) { Error = exception; return Task.CompletedTask; }
+            public void SignatureScreen() { }
+            public void CheckTransactionStatus() { }
+        }
+
         [Fact]
         public async Task NordicReachesTheVimBindingAndFailsForWantOfAJavaVm()
         {
-            IEAManagement management = EAManagementModelFinder.EAManagementModel(ExternalAccessoryType.Ixdara_Nordic);
-            var request = new PaymentRequest { TransactionId = "1", AmountBreakdown = new AmountBreakdown { TotalAmount = 12.50m, CurrencyCode = CurrencyCode.SEK } };
+            SqliteHelper.DatabasePath = Path.ChangeExtension(CrossSettings.FilePath, ".db3");
+            var settings = new PaymentService.SettingsService(new LogRepository());
+            settings.SetPaymentServiceProvider(ExternalAccessoryType.Ixdara_Nordic);
+            var controller = new ErrorController();
+            var sale = new RetailTransaction { Terminal = new Terminal { Id = "T1", Store = new Store { Id = "S1", Currency = new Currency { Id = "SEK" } } } };
+            var card = new TenderType { Id = "3", Function = TenderTypeFunction.FUNCTION_EFT };
 
-            var init = await Assert.ThrowsAsync<NotSupportedException>(() => management.InitAsync());
-            var purchase = await Assert.ThrowsAsync<NotSupportedException>(() => management.GetEFT().PurchaseAsync(request));
+            var init = await Assert.ThrowsAsync<NotSupportedException>(() => settings.GetEaManagement().InitAsync());
+            await new PurchaseService(new TransactionService(new TransactionRepository()), controller, settings, sale.Terminal).PurchaseAsync(sale, card, 12.50m);
 
             Assert.Contains("No Java VM", init.Message);
-            Assert.Contains("No Java VM", purchase.Message);
+            Assert.IsType<NotSupportedException>(controller.Error);
+            Assert.Contains("No Java VM", controller.Error.Message);
+            Assert.Empty(sale.TenderLines);
         }
     }
 }

@@ -63,14 +63,17 @@ namespace MelveDex.Engine.Plugin.Ixdara.Nordic.Switch
             throw new System.NotImplementedException();
         }
 
+        /// <summary>
+        /// No session is kept with the terminal, so both calls answer NoSessionNeeded without terminal traffic.
+        /// </summary>
         public Task<SessionResponse> StartSessionAsync(string clientReferenceId)
         {
-            throw new System.NotImplementedException();
+            return Task.FromResult(SessionResponse.NoSessionNeeded);
         }
 
         public Task<SessionResponse> FinishSessionAsync()
         {
-            throw new System.NotImplementedException();
+            return Task.FromResult(SessionResponse.NoSessionNeeded);
         }
 
         public Task SendBatch()
