@@ -402,7 +402,7 @@ namespace MelveDex.Engine.Plugin.Ixdara.Point
                 switch (resultCode)
                 {
                     case "-1":
-                        return SessionResponse.Started;
+                        return SessionResponse.Finished;
                     case "59004":
                         return SessionResponse.NoActiveSession;
                 }

@@ -115,7 +115,8 @@ namespace MelveDex.Engine.Domain.EFT
         DeviceBusy,
         Error,
         NoActiveSession,
-        NotFinished
+        NotFinished,
+        Finished
     }
 
     /// <summary>

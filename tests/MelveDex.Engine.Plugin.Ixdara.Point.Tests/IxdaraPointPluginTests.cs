@@ -96,7 +96,7 @@ namespace MelveDex.Engine.Plugin.Ixdara.Point.Tests
             Assert.Equal(TransactionType.Void, voided.TransactionType);
             Assert.Equal(12.50m, voided.AmountBreakdown.TotalAmount);
 
-            Assert.Equal(SessionResponse.Started, await eft.FinishSessionAsync());
+            Assert.Equal(SessionResponse.Finished, await eft.FinishSessionAsync());
         }
 
         [Fact]
