@@ -28,7 +28,7 @@ namespace MelveDex.Engine.Plugin.SytaRen.Droid.Neptune
 
         public string Version => throw new NotImplementedException();
 
-        public IntPtr Handle => throw new NotImplementedException();
+        public IntPtr Handle => base.Handle;
 
         /// <summary>
         /// The sbyte parameters are Java bytes as bound by Xamarin.Android. Java's byte is signed,
@@ -62,7 +62,7 @@ namespace MelveDex.Engine.Plugin.SytaRen.Droid.Neptune
 
         public void Dispose()
         {
-            throw new NotImplementedException();
+            base.Dispose();
         }
 
         public bool Erase()

@@ -1,10 +1,12 @@
 namespace MelveDex.Engine.Plugin.Nordic.SytaRen.Tests
 {
+    using Com.Pax.Dal;
     using Com.Pax.Dal.Entity;
     using Com.Pax.Neptunelite.Api;
     using MelveDex.Engine.Domain.ExternalAccessoryManagement;
     using MelveDex.Engine.Domain.Services;
     using MelveDex.Engine.Factory;
+    using MelveDex.Engine.Plugin.SytaRen.Droid.Neptune;
     using MelriVik.Mobile.POS.Core.Infrastructure.Data.SQLite.DB;
     using MelriVik.Mobile.POS.Core.Infrastructure.Data.SQLite.Log;
     using MelriVik.Mobile.POS.Core.Infrastructure.Data.SQLite.Transactions;
@@ -47,6 +49,24 @@ namespace MelveDex.Engine.Plugin.Nordic.SytaRen.Tests
             Assert.Equal(new[] { ConnectionStatus.Connected }, statuses);
             Assert.Equal(ConnectionStatus.Connected, await management.GetConnectionStatusAsync());
             Assert.True(NeptuneLiteUser.Instance.GetDal(Android.App.Application.Context).CommManager.GetChannel(EChannelType.Wifi).IsEnabled);
+        }
+
+        /// <summary>
+        /// A DAL whose device has no PIN pad to hand out.
+        /// </summary>
+        private class PedlessDal : Java.Lang.Object, IDAL
+        {
+            public ICommManager CommManager => null;
+            public IPed GetPed(EPedType type) => null;
+        }
+
+        [Fact]
+        public void ThePedHandsOnAndReleasesItsJavaPeer()
+        {
+            using (IPed ped = new PED(new PedlessDal()))
+            {
+                Assert.Equal(IntPtr.Zero, ped.Handle);
+            }
         }
 
         [Fact]
