@@ -137,7 +137,9 @@ namespace MelveDex.Engine.Plugin.Payex.Switch
                         if (await Task.WhenAny(readTask, Task.Delay(timeout * 1000)) == readTask)
                         {
                             // A reset connection fails the read; awaiting it raises the IOException.
-                            await readTask;
+                            // A closed one reads nothing.
+                            if (await readTask == 0)
+                                throw new IOException("Socket closed unexpectedly");
                             c = Encoding.UTF8.GetChars(buf);
                             sb.Append(c);
                         }
@@ -155,7 +157,8 @@ namespace MelveDex.Engine.Plugin.Payex.Switch
                     // each byte to exactly one char.
                     for (int i = 0; i < dataLength; i++)
                     {
-                        await stream.ReadAsync(buf, 0, buf.Length);
+                        if (await stream.ReadAsync(buf, 0, buf.Length) == 0)
+                            throw new IOException("Socket closed unexpectedly");
                         sb.Append(Encoding.GetEncoding("ISO8859-1").GetChars(buf));
                     }
 

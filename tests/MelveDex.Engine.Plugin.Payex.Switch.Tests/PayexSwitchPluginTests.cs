@@ -10,6 +10,9 @@ namespace MelveDex.Engine.Plugin.Payex.Switch.Tests
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
+    using System.Net;
+    using System.Net.Sockets;
+    using System.Text;
     using System.Threading.Tasks;
     using Xunit;
 
@@ -139,6 +142,29 @@ namespace MelveDex.Engine.Plugin.Payex.Switch.Tests
             string answer = await new DAL().ProcessTransactionAsync("{\"version\":1,\"message_type\":\"get_properties\",\"note\":\"Kjøp på kort\"}", message => true);
 
             Assert.Contains("\"properties\"", answer);
+        }
+
+        [Theory]
+        [InlineData("12")]
+        [InlineData("5\nab")]
+        public async Task AnswerCutShortByTheSwitchIsAConnectionError(string cutAnswer)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 9599);
+            listener.Start();
+            Task cut = Task.Run(async () =>
+            {
+                using (TcpClient peer = await listener.AcceptTcpClientAsync())
+                {
+                    await peer.GetStream().ReadExactlyAsync(new byte["2\n{}".Length]);
+                    await peer.GetStream().WriteAsync(Encoding.ASCII.GetBytes(cutAnswer));
+                }
+                listener.Stop();
+            });
+
+            var error = await Assert.ThrowsAsync<EAException>(() => new DAL().ProcessTransactionAsync("{}", message => true).WaitAsync(TimeSpan.FromSeconds(10)));
+            await cut;
+
+            Assert.Equal(EAException.EAErrorCode.ConnectionError, error.ErrorCode);
         }
 
         [Fact]
